@@ -1,0 +1,28 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+using Elrevia.Delphi;
+using Elrevia.Vcl;
+using System.Runtime.CompilerServices;
+
+using Math = Elrevia.Vcl.Units.Math;
+using SysUtils = Elrevia.Vcl.SysUtils;
+
+namespace Elrevia.Vcl
+{
+	/// <summary>
+	/// Auto layout permits field reordering, so this struct must not be marshalled as a fixed
+	/// layout.
+	/// </summary>
+	[StructLayout(LayoutKind.Auto)]
+	internal struct AnsiCodePageState
+	{
+		public _cpinfo AnsiCPInfo;
+	}
+
+	/// <summary>
+	/// Returns true when the two texts count as equal under the comparison in use.
+	/// </summary>
+	public delegate bool TCompareTextProc(string AText, string AOther);
+}
