@@ -14,9 +14,14 @@ namespace Elrevia.Vcl
     public enum TSoundexLength : uint
     {
         MinValue = 1U,
+        FourCharacters = 4U,
+        slFour = 4U,
         MaxValue = 2147483647U
     }
 
+    /// <summary>
+    /// Returns true when the two texts count as equal under the comparison in use.
+    /// </summary>
     public delegate bool TCompareTextProc(string AText, string AOther);
 #pragma warning restore 1591
 

@@ -7,7 +7,7 @@ using Elrevia.Vcl;
 using System.Runtime.CompilerServices;
 
 using Math = Elrevia.Vcl.Units.Math;
-using SysUtils = Elrevia.Vcl.SysUtils;
+using SysUtils = Elrevia.Vcl.Units.SysUtils;
 
 namespace Elrevia.Vcl
 {
@@ -21,8 +21,4 @@ namespace Elrevia.Vcl
 		public _cpinfo AnsiCPInfo;
 	}
 
-	/// <summary>
-	/// Returns true when the two texts count as equal under the comparison in use.
-	/// </summary>
-	public delegate bool TCompareTextProc(string AText, string AOther);
 }

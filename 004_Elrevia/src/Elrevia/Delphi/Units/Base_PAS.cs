@@ -14,7 +14,7 @@ using Elrevia.Delphi;
 
 namespace Elrevia.Delphi.Units
 {
-	public  sealed class System
+	public  sealed partial class System
 	{
 		/// <summary>
 		/// Resource strings
@@ -330,24 +330,24 @@ namespace Elrevia.Delphi.Units
 			}
 			MetaTypeMap = NewTable;
 		}
-		public static TObjectClass GetClassFromHandle(RuntimeTypeHandle ATypeHandle)
+		public static b GetClassFromHandle(RuntimeTypeHandle ATypeHandle)
 		{
-			TObjectClass Result = null;
+			b Result = null;
 			InitMetaTypeMap();
-			Result = MetaTypeMap[ATypeHandle] as TObjectClass;
+			Result = MetaTypeMap[ATypeHandle] as b;
 			if (Result != null)
 				return Result;
 			Type typeInfo = Type.GetTypeFromHandle(ATypeHandle);
 			Type Instance = typeInfo;
 			// For a type that is not itself a metaclass, the lookup is for a nested public
-			// "@Meta<Name>" type that exposes a static "@Instance" field.
-			if (!Instance.IsSubclassOf(typeof(TObjectClass)))
+			// "Meta<Name>" type that exposes a static "Instance" field.
+			if (!Instance.IsSubclassOf(typeof(b)))
 			{
-				Instance = Instance.GetNestedType("@Meta" + Instance.Name, BindingFlags.Public | BindingFlags.Static);
+				Instance = Instance.GetNestedType("Meta" + Instance.Name, BindingFlags.Public | BindingFlags.Static);
 			}
 			if (Instance != null)
 			{
-				Result = Instance.GetField("@Instance").GetValue(null) as TObjectClass;
+				Result = Instance.GetField("Instance").GetValue(null) as b;
 			}
 			else
 			{
@@ -355,36 +355,36 @@ namespace Elrevia.Delphi.Units
 				Type baseType = typeInfo.BaseType;
 				if (baseType != null)
 				{
-					TObjectClass parentMeta = GetClassFromHandle(baseType.TypeHandle);
+					b parentMeta = GetClassFromHandle(baseType.TypeHandle);
 					// look for a default constructor
 					Instance = parentMeta.GetType();
-					if (Instance.IsSubclassOf(typeof(TObjectClass)))
+					if (Instance.IsSubclassOf(typeof(b)))
 					{
 						ConstructorInfo metaConstructor = Instance.GetConstructor(Type.EmptyTypes);
 						if (metaConstructor != null)
 						{
-							Result = metaConstructor.Invoke(null) as TObjectClass;
+							Result = metaConstructor.Invoke(null) as b;
 							Result.SetInstanceType(ATypeHandle);
 						}
 					}
 				}
 				if (Result == null)
-					Result = new TObjectClass(ATypeHandle);
+					Result = new b(ATypeHandle);
 			}
 			// Results are cached, so each handle resolves through reflection only once. After
 			// that, lookups hit MetaTypeMap.
 			AddtoMetaTypeMap(ATypeHandle, Result);
 			return Result;
 		}
-		public static TObjectClass ClassOf(object Obj)
+		public static b ClassOf(object Obj)
 		{
-			TObjectClass Result = null;
+			b Result = null;
 			if (Obj == null)
 				Result = null;
 			else
 			{
-				if (Obj is TObjectClass)
-					Result = Obj as TObjectClass;
+				if (Obj is b)
+					Result = Obj as b;
 				else
 					Result = GetClassFromHandle(Type.GetTypeHandle(Obj));
 			}
@@ -498,6 +498,14 @@ namespace Elrevia.Delphi.Units
 			Result = new String(Val, 1);
 			return Result;
 		}
+		// The names SysUtils and TBalloonEdit call these members by.
+		public static object bo { get { return LastException; } set { LastException = value; } }
+		public static string bp(Type AType, string ID) { return LoadResString(AType, ID); }
+		public static int br(string s, ref int code) { return ValInt32(s, ref code); }
+		public static void bv(ref byte[] Dest, int Elem, int Size) { SetInclude(ref Dest, Elem, Size); }
+		public static int bx(string L, string R) { return StrCompare(L, R); }
+		public static int bz(string L, string R) { return StrCompare(L, R); }
+		public static string ca(char Val) { return CharToStr(Val); }
 		/// <summary>
 		/// System initialization
 		/// </summary>
@@ -524,7 +532,7 @@ namespace Elrevia.Delphi.Units
 }
 namespace Elrevia.Vcl.Units
 {
-	public  sealed class Types
+	public  sealed partial class Types
 	{
 		private static class TypeAliases
 		{
@@ -559,7 +567,7 @@ namespace Elrevia.Vcl.Units
 		}
 		#endregion
 	}
-	internal  sealed class Windows
+	internal  sealed partial class Windows
 	{
 		[DllImport("kernel32.dll", CharSet=CharSet.Ansi, SetLastError=true)]
 		[SuppressUnmanagedCodeSecurity]
@@ -576,6 +584,10 @@ namespace Elrevia.Vcl.Units
 		[DllImport("user32.dll", CharSet=CharSet.Ansi, SetLastError=true)]
 		[SuppressUnmanagedCodeSecurity]
 		internal static extern int GetSystemMetrics([In]int nIndex);
+		internal const uint LOCALE_IDEFAULTANSICODEPAGE = 0x1004;
+		internal const uint VER_PLATFORM_WIN32_NT = 2;
+		internal const uint SM_MIDEASTENABLED = 74;
+		internal const uint SM_DBCSENABLED = 42;
 		private static class TypeAliases
 		{
 			private static LongBool BOOL;
@@ -601,7 +613,7 @@ namespace Elrevia.Vcl.Units
 		{
 		}
 	}
-	public  sealed class SysConst
+	public  sealed partial class SysConst
 	{
 		[TResourceKeyString]
 		public const string SInvalidInteger = "Elrevia.Vcl.SysConst:SInvalidInteger";
@@ -621,7 +633,7 @@ namespace Elrevia.Vcl.Units
 		}
 		#endregion
 	}
-	public  sealed class StrUtils
+	public  sealed partial class StrUtils
 	{
 		private static class TypeAliases
 		{
@@ -788,7 +800,7 @@ namespace Elrevia.Vcl.Units
 		}
 		#endregion
 	}
-	public  sealed class Math
+	public  sealed partial class Math
 	{
 		public static readonly float MinSingle;
 		public static readonly float MaxSingle;

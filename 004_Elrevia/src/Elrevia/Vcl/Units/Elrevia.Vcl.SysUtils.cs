@@ -1171,6 +1171,18 @@ namespace Elrevia.Vcl.Units
             }
         }
 
+        static SysUtils()
+        {
+            SysUtils.ShortMonthNames = new string[12];
+            SysUtils.LongMonthNames = new string[12];
+            SysUtils.ShortDayNames = new string[7];
+            SysUtils.LongDayNames = new string[7];
+            RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Delphi.Units.System).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Windows).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(SysConst).TypeHandle);
+            SysUtils.Initialization();
+        }
+
         /// <summary>
         /// Order matters: InitPlatformId must run before GetFormatSettings, because InitSysLocale
         /// depends on the Win32 version fields.
