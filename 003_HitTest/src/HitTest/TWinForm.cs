@@ -189,8 +189,8 @@ namespace HitTest
    
 			   KnTViewLib.Item newItem = KnTView1.Items.Add(null, null);
                x = newItem.Cells.Count;
-               // Inclusive bound: visits indexes 0 through Count, that is Count + 1 cells.
-               for (y = 0; y <= x; y++)
+               // Visits cells 1 through Count.
+               for (y = 1; y <= x; y++)
                {
 	                aCell = newItem.Cells.Item(y);
 	                // Uses the same text as the cell branch of the hit-test switch, so the status

@@ -520,9 +520,9 @@ public class TWinForm : System.Windows.Forms.Form
 				oCell.RightBorder.Style = TivLineStyle.tivLineSolid;
 			}
 		}
-		// This loop starts at index 0, while every other loop over Items starts at 1. Each item
-		// receives five empty pieces, and the code below fills at most four of them per row.
-		for(iIndex = 0; iIndex <= KnTView1.Items.Count; iIndex++)
+		// Each item receives five empty pieces, and the code below fills at most four of them per
+		// row.
+		for(iIndex = 1; iIndex <= KnTView1.Items.Count; iIndex++)
 		{
 			oItem = KnTView1.Items.Item((short)(iIndex));
 			for(iResult = 1; iResult <= 5; iResult++)

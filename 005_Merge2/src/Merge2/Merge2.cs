@@ -3,7 +3,6 @@ namespace Merge2
 	using System;
 	using System.Windows.Forms;
 	using Elrevia.Delphi;
-	using Elrevia.Delphi.System;
 
 	/// <summary>
 	/// Summary description for Form~Merge2.
@@ -58,7 +57,6 @@ namespace Merge2.Units
 	using System;
 	using System.Windows.Forms;
 	using Elrevia.Delphi;
-	using Elrevia.Delphi.System;
 
 	internal class Merge2
 	{

@@ -4,7 +4,6 @@ namespace Merge2
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using Elrevia.Delphi;
-	using Elrevia.Delphi.System;
 
     public partial class Merge2Form
     {

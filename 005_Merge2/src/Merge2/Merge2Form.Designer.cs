@@ -5,7 +5,6 @@ namespace Merge2
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using Elrevia.Delphi;
-	using Elrevia.Delphi.System;
 
     partial class Merge2Form
     {

@@ -16,7 +16,7 @@ namespace DragDropV3Prj.Units
 		/// Windows Forms drag and drop needs a single-threaded apartment.
 		/// </summary>
 		[STAThread]
-		public static void ck()
+		public static void Main()
 		{
 			Application.Run(new global::DragDropV3.TWinForm());
 		}

@@ -7,7 +7,7 @@ namespace IntroductionPrj.Units
     public sealed class IntroductionPrj
     {
         /// <summary>
-        /// Loads the runtime, Introduction and IntroductionDlg units before MainProc starts, so
+        /// Loads the runtime, Introduction and IntroductionDlg units before Main starts, so
         /// their class constructors have run when the form is created.
         /// </summary>
         static IntroductionPrj()
@@ -21,7 +21,7 @@ namespace IntroductionPrj.Units
         /// Windows Forms requires a single-threaded apartment on the UI thread.
         /// </summary>
         [STAThreadAttribute]
-        public static void MainProc()
+        public static void Main()
         {
             System.Windows.Forms.Application.Run(new Introduction.TWinForm());
         }

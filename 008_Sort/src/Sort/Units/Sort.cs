@@ -3,7 +3,6 @@ namespace Sort.Units
 	using System.Windows.Forms;
 	
 	using Elrevia.Delphi;
-	using Elrevia.Delphi.System;
 	
 	public sealed class Sort
 	{

@@ -4,7 +4,6 @@ namespace SortPrj.Units
 	using System.Windows.Forms;
 	
 	using Elrevia.Delphi;
-	using Elrevia.Delphi.System;
 	
 	public sealed class SortPrj
 	{

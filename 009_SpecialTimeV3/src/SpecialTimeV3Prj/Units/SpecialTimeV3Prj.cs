@@ -15,6 +15,6 @@ namespace SpecialTimeV3Prj.Units {
     /// Windows Forms needs an STA thread.
     /// </summary>
     [STAThread]
-    public static void ci() {Application.Run(new TWinForm());}
+    public static void Main() {Application.Run(new TWinForm());}
   }
 }

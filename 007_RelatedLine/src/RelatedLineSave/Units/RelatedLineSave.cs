@@ -1,0 +1,17 @@
+namespace RelatedLineSave.Units
+{
+    public sealed class RelatedLineSave
+    {
+        static RelatedLineSave()
+        {
+            // Runs the Delphi runtime initialization first, then this unit's __ClassInit__, which
+            // is empty.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Delphi.Units.System).TypeHandle);
+            __ClassInit__();
+        }
+
+        public static void __ClassInit__()
+        {
+        }
+    }
+}
