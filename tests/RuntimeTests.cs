@@ -116,3 +116,63 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    public class MetaclassTests
+    {
+        class Message { public int ID; public string Answer; }
+        class Handler
+        {
+            [MessageMethod(7)]
+            void Seven(ref object message) { ((Message)message).Answer = "seven"; }
+        }
+
+        [Fact]
+        public void LookupsAnswerTheClassesOwnMetaclass()
+        {
+            var handle = typeof(HitTest.TWinForm).TypeHandle;
+            b meta = RtlSystem.GetMetaFromHandle(handle);
+            Assert.Same(HitTest.TWinForm.MetaTWinForm.Instance, meta);
+            Assert.Same(meta, RtlSystem.GetClassFromHandle(handle));
+            Assert.Same(meta, RtlSystem.GetMetaType(handle));
+            var color = new Balloon.TColorProp();
+            Assert.Same(Balloon.TColorProp.MetaTColorProp.Instance, color.ClassType());
+            Assert.Same(RtlSystem.ClassOf(color), RtlSystem.GetMetaTypeOfObject(color));
+        }
+
+        [Fact]
+        public void TColorPropAnswersItsObjectServices()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SysUtils).TypeHandle);
+            var meta = Balloon.TColorProp.MetaTColorProp.Instance;
+            Assert.Equal("TColorProp", Balloon.TColorProp.ClassName(meta));
+            Assert.True(Balloon.TColorProp.ClassNameIs(meta, "tcolorprop"));
+            b parent = Balloon.TColorProp.ClassParent(meta);
+            Assert.Equal(typeof(object), TObjectHelper.ClassInfo(parent));
+            Assert.Equal(typeof(Balloon.TColorProp), Balloon.TColorProp.ClassInfo(meta));
+            Assert.True(Balloon.TColorProp.InheritsFrom(meta, parent));
+            Assert.False(TObjectHelper.InheritsFrom(parent, meta));
+            var free = Balloon.TColorProp.MethodAddress(meta, "free");
+            Assert.Equal("Free", Balloon.TColorProp.MethodName(meta, free));
+            Assert.Null(Balloon.TColorProp.MethodAddress(meta, "NoSuchMethod"));
+            var color = new Balloon.TColorProp { Value = 3 };
+            Assert.Equal(3, ((System.Reflection.FieldInfo)color.FieldAddress("value")).GetValue(color));
+            object freed = null;
+            RtlSystem.VCLFreeNotify = o => freed = o;
+            try { color.Free(); } finally { RtlSystem.VCLFreeNotify = null; }
+            Assert.Same(color, freed);
+        }
+
+        [Fact]
+        public void DispatchCallsTheMethodOfTheMessageID()
+        {
+            object message = new Message { ID = 7 };
+            TObjectHelper.Dispatch(new Handler(), ref message);
+            Assert.Equal("seven", ((Message)message).Answer);
+            object other = new Message { ID = 8 };
+            new Balloon.TColorProp().Dispatch(ref other);
+            Assert.Null(((Message)other).Answer);
+        }
+    }
+}

@@ -41,7 +41,7 @@ namespace AxKnTViewLib
             public int Fixed, CellScroll;
             public DateTime Origin;
             public float MinuteWidth;
-            public int Width, Height, CellPaneWidth, HeadHeight, RowHeight = 26;
+            public int Width, Height, CellPaneWidth, HeadHeight, RowHeight = 22;
             public int[] BandHeight = new int[3];
             public bool Monochrome;
             public List<Hit> Hits = new List<Hit>();
@@ -138,7 +138,7 @@ namespace AxKnTViewLib
             v.HeadHeight = 0;
             for (int b = 0; b < 3; b++)
             {
-                v.BandHeight[b] = Math.Max(16, (int)GetFont(bands[b].Font).GetHeight(g) + 4);
+                v.BandHeight[b] = Math.Max(15, (int)GetFont(bands[b].Font).GetHeight(g) + 3);
                 v.HeadHeight += v.BandHeight[b];
             }
             int width = 0;
