@@ -387,7 +387,7 @@ namespace KnTViewLib
         public TivBalShapeConShape ConnectionShape;
         public TivBalShapeSizeStyle SizeStyle;
         public TivBalShapeBeakBaseStyle BeakBaseStyle;
-        public float ConnectionHitTestWidth = 3;
+        public float ConnectionHitTestWidth = 45;
         public FillFormat Fill = new FillFormat { BackColor = 0xE0FFFF };
         public LineFormat Line = new LineFormat();
     }

@@ -1851,7 +1851,7 @@ namespace Balloon
 		{
 			System.DateTime curDate;
 			System.DateTime setDate;
-			float setTime;
+			double setTime;
 			if ((object) m_bal == null)
 			{
 				lblPosBaseTime.Text = "選択されていません";
@@ -1859,12 +1859,12 @@ namespace Balloon
 			}
 			setDate = Convert.ToDateTime(((KnTViewLib.Balloon) m_bal).PosBaseTime);
 			setDate = setDate.AddHours(1);
-			// The time is carried as an OLE Automation date, a day count held in a float.
-			setTime = Convert.ToSingle(setDate.ToOADate());
+			// The time is carried as an OLE Automation date, a day count held in a double.
+			setTime = Convert.ToDouble(setDate.ToOADate());
 			curDate = System.DateTime.FromOADate(setTime);
 			if (curDate > System.DateTime.FromOADate(System.DateTime.Now.ToOADate() + 1))
 			{
-				setTime = Convert.ToSingle(System.DateTime.Now.ToOADate());
+				setTime = Convert.ToDouble(System.DateTime.Now.ToOADate());
 			}
 			((KnTViewLib.Balloon) m_bal).PosBaseTime = System.DateTime.FromOADate(setTime);
 			lblPosBaseTime.Text = ((KnTViewLib.Balloon) m_bal).PosBaseTime.ToString();
