@@ -277,6 +277,8 @@ namespace AxKnTViewLib
         {
             g.SmoothingMode = SmoothingMode.AntiAlias;
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+            GraphicsState whole = g.Save();
+            g.IntersectClip(new Rectangle(0, 0, v.Width, v.Height));
             g.FillRectangle(Brushes.White, 0, 0, v.Width, v.Height);
             DrawTimeScale(g, v);
             DrawRows(g, v);
@@ -294,6 +296,7 @@ namespace AxKnTViewLib
             g.Restore(inPane);
             DrawCells(g, v);
             g.DrawRectangle(Pens.Gray, 0, 0, v.Width - 1, v.Height - 1);
+            g.Restore(whole);
         }
 
         void DrawTimeScale(Graphics g, View v)
@@ -418,7 +421,8 @@ namespace AxKnTViewLib
 
         void DrawCells(Graphics g, View v)
         {
-            g.SetClip(new Rectangle(0, 0, v.CellPaneWidth, v.Height));
+            GraphicsState outer = g.Save();
+            g.IntersectClip(new Rectangle(0, 0, v.CellPaneWidth, v.Height));
             g.FillRectangle(Brushes.White, 0, 0, v.CellPaneWidth, v.Height);
             float x = 0;
             for (int c = 0; c < v.Columns.Count; c++)
@@ -477,7 +481,7 @@ namespace AxKnTViewLib
                 g.Restore(s);
                 x += w;
             }
-            g.ResetClip();
+            g.Restore(outer);
             g.DrawLine(Pens.DimGray, v.CellPaneWidth - 1, 0, v.CellPaneWidth - 1, v.Height);
         }
 

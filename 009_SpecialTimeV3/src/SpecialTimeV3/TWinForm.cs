@@ -257,9 +257,8 @@ namespace SpecialTimeV3
 		}
 		
 		/// <summary>
-		/// After a move the selected piece's Start and Finish are read and shifted by e.minutes
-		/// again, so the period ends up offset by the move distance from the bar itself; the first
-		/// selected piece is taken as the one that was moved.
+		/// After a move the period is slid by e.minutes, so it follows the bar; the first selected
+		/// piece is taken as the one that was moved.
 		/// </summary>
 		private void KnTView1_AfterPieceMove(object sender, AxKnTViewLib._DKnTViewEvents_AfterPieceMoveEvent e)
 		{
@@ -272,8 +271,8 @@ namespace SpecialTimeV3
 				{
 					KnTViewLib.SpecialTime sptime = KnTView1.SpecialTimeSets.Item(1).SpecialTimes.Item(i);
 					// 下記は、1行目ピースを移動した分有効期間をスライド
-					sptime.PeriodStart = System.Convert.ToDateTime(KnTView1.SelectedPieces.Item(1).Start).AddMinutes((double)e.minutes);
-					sptime.PeriodEnd = System.Convert.ToDateTime(KnTView1.SelectedPieces.Item(1).Finish).AddMinutes((double)e.minutes);
+					sptime.PeriodStart = System.Convert.ToDateTime(sptime.PeriodStart).AddMinutes((double)e.minutes);
+					sptime.PeriodEnd = System.Convert.ToDateTime(sptime.PeriodEnd).AddMinutes((double)e.minutes);
 				}
 			}
 			
