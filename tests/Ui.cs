@@ -71,6 +71,22 @@ namespace Tests
         /// <summary>Where the chart draws a piece's bar.</summary>
         public static RectangleF Bar(AxKnTView chart, Piece p) { return chart.Layout().Bars[p]; }
 
+        /// <summary>The middle of a related line's last stretch, as the chart draws it.</summary>
+        public static PointF LineAt(AxKnTView chart, KnTViewLib.RelatedLine l)
+        {
+            PointF[] pts = chart.LinePoints(chart.Layout(), l);
+            PointF a = pts[pts.Length - 2], b = pts[pts.Length - 1];
+            return new PointF((a.X + b.X) / 2, (a.Y + b.Y) / 2);
+        }
+
+        /// <summary>Clicks a message box's button of the given result.</summary>
+        public static void Answer(Form box, DialogResult result)
+        {
+            foreach (Button b in box.Controls.OfType<Button>())
+                if (b.DialogResult == result) { b.PerformClick(); return; }
+            box.DialogResult = result;
+        }
+
         /// <summary>The middle of a balloon as the chart draws it.</summary>
         public static PointF BalloonAt(AxKnTView chart, KnTViewLib.Balloon b)
         {

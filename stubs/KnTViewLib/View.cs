@@ -668,6 +668,12 @@ namespace AxKnTViewLib
             if (l.Target == null || !v.Bars.TryGetValue(l.Owner.Owner, out a) || !v.Bars.TryGetValue(l.Target, out b)) return null;
             PointF s = new PointF(a.Right, a.Top + a.Height / 2), f = new PointF(b.Left, b.Top + b.Height / 2);
             float w = l.MiniWidthToPiece;
+            if (f.X - w < s.X + w && l.Style != TivRelLineStyle.tivRelLineStyleDiagonal)
+            {
+                // A target that starts before the owner ends: round the corner between the rows.
+                float mid = Math.Abs(f.Y - s.Y) > 1 ? (s.Y + f.Y) / 2 : s.Y + v.RowHeight / 2;
+                return new[] { s, new PointF(s.X + w, s.Y), new PointF(s.X + w, mid), new PointF(f.X - w, mid), new PointF(f.X - w, f.Y), f };
+            }
             switch (l.Style)
             {
                 case TivRelLineStyle.tivRelLineStyleDiagonal: return new[] { s, f };

@@ -648,6 +648,14 @@ namespace RelatedLine
 
         private void chkHidden_CheckedChanged(object sender, EventArgs e)
         {
+            if (m_line == null)
+            {
+                chkHidden.CheckState = System.Windows.Forms.CheckState.Indeterminate;
+            }
+            else
+            {
+                m_line.Hidden = (chkHidden.CheckState == System.Windows.Forms.CheckState.Checked);
+            }
         }
 
         private void cmdHiddenAll_Click(object sender, EventArgs e)
@@ -690,6 +698,14 @@ namespace RelatedLine
 
         private void chkPieceHidden_CheckedChanged(object sender, EventArgs e)
         {
+            if (m_piece == null)
+            {
+                chkPieceHidden.CheckState = System.Windows.Forms.CheckState.Indeterminate;
+            }
+            else
+            {
+                m_piece.Hidden = (chkPieceHidden.CheckState == System.Windows.Forms.CheckState.Checked);
+            }
         }
 
         private void cmdShowAllPiece_Click(object sender, EventArgs e)
@@ -737,6 +753,14 @@ namespace RelatedLine
 
         private void chkHitTestTarget_CheckedChanged(object sender, EventArgs e)
         {
+            if (m_line == null)
+            {
+                chkHitTestTarget.CheckState = System.Windows.Forms.CheckState.Indeterminate;
+            }
+            else
+            {
+                m_line.HitTestTarget = (chkHitTestTarget.CheckState == System.Windows.Forms.CheckState.Checked);
+            }
         }
 
         private void cmdHitTestTargetAll_Click(object sender, EventArgs e)
