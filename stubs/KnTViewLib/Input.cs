@@ -236,7 +236,8 @@ namespace AxKnTViewLib
             drag = was == DragKind.Stretch ? DragKind.None : was;
             Invalidate();
             HitTestResult h = HitTest(current.X, current.Y);
-            if (h.ObjectType == TivObjectType.Piece || h.ObjectType == TivObjectType.PieceStart || h.ObjectType == TivObjectType.PieceFinish || h.ObjectType == TivObjectType.Progress)
+            if (h.ObjectType == TivObjectType.Piece || h.ObjectType == TivObjectType.PieceStart || h.ObjectType == TivObjectType.PieceFinish
+                || h.ObjectType == TivObjectType.Progress || h.ObjectType == TivObjectType.ProgressChanger)
                 return PieceAt(h);
             return null;
         }

@@ -21,8 +21,16 @@ namespace AxKnTViewLib
         /// <summary>Drags the selected pieces as data; a drop that answers "move" removes them here.</summary>
         void StartDrag(Piece under)
         {
+            List<Piece> dragged;
+            DataObject data = DragData(under, out dragged);
+            DragDone(dragged, DoDragDrop(data, DragDropEffects.Copy | DragDropEffects.Move));
+        }
+
+        /// <summary>The data of a drag: a serialized snapshot of the selected pieces, from the piece under the mouse.</summary>
+        internal DataObject DragData(Piece under, out List<Piece> dragged)
+        {
             View v = Layout();
-            List<Piece> dragged = new List<Piece>();
+            dragged = new List<Piece>();
             for (int i = 1; i <= SelectedPieces.Count; i++) dragged.Add(SelectedPieces.Item(i));
             SelectedPieces data = new SelectedPieces(null) { Snapshot = new List<Piece>() };
             foreach (Piece p in dragged)
@@ -32,15 +40,17 @@ namespace AxKnTViewLib
                 if (p == under) data.DragPiece = copy;
             }
             data.DeltaX = (int)(down.X - v.X((DateTime)under.Start));
-            byte[] bytes;
             using (MemoryStream ms = new MemoryStream())
             {
                 new BinaryFormatter().Serialize(ms, data);
-                bytes = ms.ToArray();
+                DataObject obj = new DataObject();
+                obj.SetData(DragFormat, ms.ToArray());
+                return obj;
             }
-            DataObject obj = new DataObject();
-            obj.SetData(DragFormat, bytes);
-            DragDropEffects done = DoDragDrop(obj, DragDropEffects.Copy | DragDropEffects.Move);
+        }
+
+        internal void DragDone(List<Piece> dragged, DragDropEffects done)
+        {
             if (done == DragDropEffects.Move)
                 foreach (Piece p in dragged)
                     if (p.Owner.List.Remove(p)) Changed();

@@ -424,6 +424,7 @@ namespace AxKnTViewLib
             GraphicsState outer = g.Save();
             g.IntersectClip(new Rectangle(0, 0, v.CellPaneWidth, v.Height));
             g.FillRectangle(Brushes.White, 0, 0, v.CellPaneWidth, v.Height);
+            var changers = new List<Hit>();
             float x = 0;
             for (int c = 0; c < v.Columns.Count; c++)
             {
@@ -445,7 +446,7 @@ namespace AxKnTViewLib
                 using (border) g.DrawLine(border, x + w - 1, 0, x + w - 1, v.HeadHeight);
                 g.DrawLine(Pens.Gray, x, v.HeadHeight - 1, x + w, v.HeadHeight - 1);
                 AddHit(v, TivObjectType.ColumnHeader, head, 0, 0, index);
-                v.Hits.Add(new Hit { Type = TivObjectType.ColumnHeaderWidthChanger, Rect = new RectangleF(x + w - 3, 0, 6, v.HeadHeight), Column = index });
+                changers.Add(new Hit { Type = TivObjectType.ColumnHeaderWidthChanger, Rect = new RectangleF(x + w - 3, 0, 6, v.HeadHeight), Column = index });
                 int[] runs = MergeRuns(index);
                 for (int r = 0; r < v.Rows.Count; r++)
                 {
@@ -482,6 +483,7 @@ namespace AxKnTViewLib
                 x += w;
             }
             g.Restore(outer);
+            v.Hits.AddRange(changers);
             g.DrawLine(Pens.DimGray, v.CellPaneWidth - 1, 0, v.CellPaneWidth - 1, v.Height);
         }
 
@@ -858,7 +860,7 @@ namespace AxKnTViewLib
             {
                 Hit h = v.Hits[i];
                 bool cellObject = h.Type == TivObjectType.Cell || h.Type == TivObjectType.ColumnHeader || h.Type == TivObjectType.ColumnHeaderWidthChanger || h.Type == TivObjectType.ItemHeightChanger;
-                if (cellObject != inCells || !h.Contains(pt)) continue;
+                if ((cellObject ? x >= v.CellPaneWidth + 3 : inCells) || !h.Contains(pt)) continue;
                 r.ObjectType = h.Type;
                 r.ItemIndex = h.Item; r.PieceIndex = h.Piece; r.ColumnIndex = h.Column;
                 r.RelatedLineIndex = h.RelatedLine; r.BalloonIndex = h.Balloon; r.ProgressIndex = h.Progress;
