@@ -149,6 +149,8 @@ namespace AxKnTViewLib
             v.Fixed = v.Columns.Count;
             DateTime start = ToDate(startTime) ?? viewTopTime;
             Measure(g, v, start);
+            v.CellPaneWidth = 0;
+            foreach (ColumnHeader c in v.Columns) v.CellPaneWidth += (int)c.Width;
             DateTime finish = ToDate(finishTime) ?? v.T(Math.Max(ClientSize.Width, v.CellPaneWidth + 200));
             if (finish <= start) finish = start.AddDays(1);
             v.Width = (int)Math.Ceiling(v.X(finish));

@@ -52,7 +52,7 @@ public class TWinForm : System.Windows.Forms.Form
 		this.lblDescription.ReadOnly = true;
 		this.lblDescription.Size = new System.Drawing.Size(512, 72);
 		this.lblDescription.TabIndex = 2;
-		this.lblDescription.Text = "トロールは、時間を基準に計画された情報の入力や効果的な表示に用いることができます。タ" +
+		this.lblDescription.Text = "タイム ビュー コントロールは、時間を基準に計画された情報の入力や効果的な表示に用いることができます。タ" +
 			"イム ビュー コントロールでは、仕事や予定などをピースという単位で表します。ピ" +
 			"ースの入力や移動は、マウスを使って直接画面上で行うことが可能です。横軸にタイ" +
 			"ム スケールという時間の目盛りを持ち、目盛りの単位は分単位から年単位まで指定" +
