@@ -42,6 +42,22 @@ namespace Tests
         }
 
         [Fact]
+        public void DraggingTheProgressEndChangesItsPercent()
+        {
+            using (var form = Open())
+            {
+                AxKnTView chart = Ui.Chart(form);
+                Piece piece = chart.Items.Item(2).Pieces.Item(1);
+                RectangleF bar = Ui.Bar(chart, piece);
+                PointF end = new PointF(bar.Left + bar.Width / 2, bar.Top + bar.Height / 2);
+                Assert.Equal(TivObjectType.ProgressChanger, chart.HitTest(end.X, end.Y).ObjectType);
+                Ui.Drag(chart, MouseButtons.Left, end, new PointF(bar.Left + bar.Width * 0.8f, end.Y));
+                Assert.Equal(Math.Round(((int)(bar.Left + bar.Width * 0.8f) - bar.Left) / bar.Width, 2), (double)piece.Progresses.Item(1).PercentTo);
+                Assert.Equal(piece.Start, chart.Items.Item(2).Pieces.Item(1).Start);
+            }
+        }
+
+        [Fact]
         public void MovingTheMouseNamesEveryObjectTheChartDraws()
         {
             var expected = new Dictionary<TivObjectType, string>
