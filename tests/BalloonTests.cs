@@ -22,8 +22,7 @@ namespace Tests
         {
             using (var form = Open())
             {
-                string text = null;
-                Ui.WhenOpen<Form>(() => Ui.Click(form, "picAlert"), box => text = Ui.Shown(box));
+                string text = Ui.Help(form);
                 Assert.Contains("このサンプルの使い方", text);
                 Assert.Contains("吹き出しをクリックすると", text);
             }

@@ -18,8 +18,7 @@ namespace Tests
         {
             using (var form = Open())
             {
-                string text = null;
-                Ui.WhenOpen<Form>(() => Ui.Click(form, "picAlert"), box => text = Ui.Shown(box));
+                string text = Ui.Help(form);
                 Assert.Contains("ステータスバー", text);
             }
         }

@@ -29,8 +29,7 @@ namespace Tests
         public void HelpShowsTheUsageAndExitCloses()
         {
             var form = Open();
-            string text = null;
-            Ui.WhenOpen<Form>(() => Ui.Click(form, "picAlert"), box => text = Ui.Shown(box));
+            string text = Ui.Help(form);
             Assert.Contains("関係線", text);
             Ui.Click(form, "_cmdOperation_0");
             Assert.True(form.IsDisposed || !form.Visible);

@@ -17,8 +17,7 @@ namespace Tests
         {
             using (var form = Open())
             {
-                string text = null;
-                Ui.WhenOpen<Form>(() => Ui.Click(form, "picAlert"), box => text = Ui.Shown(box));
+                string text = Ui.Help(form);
                 Assert.Contains("特別時間帯", text);
             }
         }

@@ -117,6 +117,14 @@ namespace Tests
             Assert.True(done, "the menu did not open");
         }
 
+        /// <summary>Clicks the help picture and answers the message it shows.</summary>
+        public static string Help(Form form)
+        {
+            string text = null;
+            WhenOpen<Form>(() => Click(form, "picAlert"), box => text = Shown(box));
+            return text;
+        }
+
         /// <summary>The text a window shows: its title, its controls' and its own (a message box draws its message).</summary>
         public static string Shown(Form f)
         {

@@ -655,42 +655,6 @@ namespace KnTViewLib
         public TivSizeUIPointType SizeUIPointType;
     }
 
-    public interface PrintInfo
-    {
-        object StartTime { get; set; }
-        object FinishTime { get; set; }
-        object StartIndex { get; set; }
-        object FinishIndex { get; set; }
-        object StartColumn { get; set; }
-        object FinishColumn { get; set; }
-        float HeaderHeight { get; set; }
-        float FooterHeight { get; set; }
-        TivPrintOrientation Orientation { get; set; }
-        TivPaperSize PaperSize { get; set; }
-        LineFormat ChartBorder { get; }
-        bool MonochromeText { get; set; }
-        short Magnification { get; set; }
-        bool JustClippingToScale { get; set; }
-    }
-
-    public class PrintInfoClass : PrintInfo
-    {
-        public object StartTime { get; set; }
-        public object FinishTime { get; set; }
-        public object StartIndex { get; set; }
-        public object FinishIndex { get; set; }
-        public object StartColumn { get; set; }
-        public object FinishColumn { get; set; }
-        public float HeaderHeight { get; set; }
-        public float FooterHeight { get; set; }
-        public TivPrintOrientation Orientation { get; set; }
-        public TivPaperSize PaperSize { get; set; }
-        public LineFormat ChartBorder { get; } = new LineFormat();
-        public bool MonochromeText { get; set; }
-        public short Magnification { get; set; } = 100;
-        public bool JustClippingToScale { get; set; }
-    }
-
     public interface OutputInfo
     {
         object StartTime { get; set; }
@@ -709,6 +673,30 @@ namespace KnTViewLib
         public object FinishIndex { get; set; }
         public object StartColumn { get; set; }
         public object FinishColumn { get; set; }
+    }
+
+    public interface PrintInfo : OutputInfo
+    {
+        float HeaderHeight { get; set; }
+        float FooterHeight { get; set; }
+        TivPrintOrientation Orientation { get; set; }
+        TivPaperSize PaperSize { get; set; }
+        LineFormat ChartBorder { get; }
+        bool MonochromeText { get; set; }
+        short Magnification { get; set; }
+        bool JustClippingToScale { get; set; }
+    }
+
+    public class PrintInfoClass : OutputInfoClass, PrintInfo
+    {
+        public float HeaderHeight { get; set; }
+        public float FooterHeight { get; set; }
+        public TivPrintOrientation Orientation { get; set; }
+        public TivPaperSize PaperSize { get; set; }
+        public LineFormat ChartBorder { get; } = new LineFormat();
+        public bool MonochromeText { get; set; }
+        public short Magnification { get; set; } = 100;
+        public bool JustClippingToScale { get; set; }
     }
 
     /// <summary>The point of a drag, in pixels.</summary>
