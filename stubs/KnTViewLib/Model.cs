@@ -46,6 +46,12 @@ namespace KnTViewLib
         public virtual int Count { get { return List.Count; } }
         public virtual T Item(object index) { return List[Convert.ToInt32(index) - 1]; }
         internal static int At(object index) { return Convert.ToInt32(index); }
+        /// <summary>Adds at the end, or inserts at a 1-based index.</summary>
+        internal T Put(object index, T item)
+        {
+            if (index == null) List.Add(item); else List.Insert(At(index) - 1, item);
+            return item;
+        }
     }
 
     public class Items : KnTCollection<Item>
@@ -72,7 +78,7 @@ namespace KnTViewLib
         }
         void Insert(object index, Item item)
         {
-            if (index == null) List.Add(item); else List.Insert(At(index) - 1, item);
+            Put(index, item);
             Owner.Changed();
         }
     }
@@ -152,7 +158,7 @@ namespace KnTViewLib
         public ColumnHeader Add(object index, object key)
         {
             ColumnHeader c = new ColumnHeader(this);
-            if (index == null) List.Add(c); else List.Insert(At(index) - 1, c);
+            Put(index, c);
             Owner.Changed();
             return c;
         }
@@ -196,7 +202,7 @@ namespace KnTViewLib
         }
         void Insert(object index, Piece p)
         {
-            if (index == null) List.Add(p); else List.Insert(At(index) - 1, p);
+            Put(index, p);
             Owner.Owner.Changed();
         }
         public void Remove(object index)
@@ -286,7 +292,7 @@ namespace KnTViewLib
         public Progress Add(object index, object key)
         {
             Progress p = new Progress(this);
-            if (index == null) List.Add(p); else List.Insert(At(index) - 1, p);
+            Put(index, p);
             Owner.Changed();
             return p;
         }
@@ -325,9 +331,7 @@ namespace KnTViewLib
     {
         public PieceCaption Add(object index, object key)
         {
-            PieceCaption c = new PieceCaption();
-            if (index == null) List.Add(c); else List.Insert(At(index) - 1, c);
-            return c;
+            return Put(index, new PieceCaption());
         }
     }
 
@@ -351,7 +355,7 @@ namespace KnTViewLib
         public Balloon Add(object index, object key)
         {
             Balloon b = new Balloon(this);
-            if (index == null) List.Add(b); else List.Insert(At(index) - 1, b);
+            Put(index, b);
             Owner.Changed();
             return b;
         }
@@ -437,9 +441,7 @@ namespace KnTViewLib
         public RelatedLine this[int index] { get { return Item(index); } }
         public RelatedLine Add(object index, object key)
         {
-            RelatedLine l = new RelatedLine(this);
-            if (index == null) List.Add(l); else List.Insert(At(index) - 1, l);
-            return l;
+            return Put(index, new RelatedLine(this));
         }
         public void Remove(object index) { List.RemoveAt(At(index) - 1); Owner.Changed(); }
     }
@@ -519,9 +521,7 @@ namespace KnTViewLib
     {
         public SpecialTimeSet Add(object index, object key)
         {
-            SpecialTimeSet s = new SpecialTimeSet();
-            if (index == null) List.Add(s); else List.Insert(At(index) - 1, s);
-            return s;
+            return Put(index, new SpecialTimeSet());
         }
     }
 
@@ -531,9 +531,7 @@ namespace KnTViewLib
     {
         public SpecialTime Add(object index, object key)
         {
-            SpecialTime t = new SpecialTime { Key = key as string };
-            if (index == null) List.Add(t); else List.Insert(At(index) - 1, t);
-            return t;
+            return Put(index, new SpecialTime { Key = key as string });
         }
     }
 
