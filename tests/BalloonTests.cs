@@ -116,6 +116,7 @@ namespace Tests
                 var added = piece.Balloons.Item(5);
                 Assert.Equal("新しい吹き出し", added.Caption.Text);
                 Assert.Equal("begin2end;,begin3end;", added.Tag);
+                Assert.True(form.Enabled);
                 Assert.Equal(70f, added.PosRelPoint.Y);
                 Assert.Equal(100f, added.AnchorPoint.X);
             }
@@ -140,6 +141,7 @@ namespace Tests
                 Assert.Equal("編集済み", balloon.Caption.Text);
                 Assert.Equal("begin0end;,begin5end;", balloon.Tag);
                 Assert.Equal(-140f, balloon.PosRelPoint.X);
+                Assert.True(form.Enabled);
             }
         }
 
@@ -371,6 +373,7 @@ namespace Tests
                     var view = Ui.Chart(form).Layout();
                     Assert.Equal(view.HeadHeight + 3 * view.RowHeight + 1, image.Height);
                 }
+                Assert.True(form.Enabled);
             }
         }
     }

@@ -219,6 +219,7 @@ namespace Tests
                 Assert.Equal(view.HeadHeight + 10 * view.RowHeight + 1, BitConverter.ToInt32(emf, 20) + 1);
                 using (var image = new System.Drawing.Imaging.Metafile(path))
                     Assert.Equal(System.Drawing.Imaging.ImageFormat.Emf, image.RawFormat);
+                Assert.True(form.Enabled);
             }
         }
     }

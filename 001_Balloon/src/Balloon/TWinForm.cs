@@ -2098,6 +2098,8 @@ namespace Balloon
 			// The file name box is pre-filled with a name in the application's startup folder.
 			frmSave.txtSaveFile.Text = System.Windows.Forms.Application.StartupPath + "\\" + "吹き出しイメージ保存";
 			frmSave.ShowDialog(this);
+			// The dialog ends on OK with Hide(), after which Mono leaves this form disabled.
+			this.Enabled = true;
 			// The image is written only when the dialog reports OK. The dialog is disposed in
 			// either case, because ShowDialog does not dispose it.
 			if (frmSave.m_bOK)
@@ -2130,6 +2132,8 @@ namespace Balloon
 			connection = Convert.ToInt16(((KnTViewLib.Balloon) m_bal).Tag.Substring(index1, 1));
 			frmEdit.SetPlace(place, connection);
 			frmEdit.ShowDialog();
+			// The dialog ends on OK with Hide(), after which Mono leaves this form disabled.
+			this.Enabled = true;
 			if (frmEdit.m_bOK)
 			{
 				((KnTViewLib.Balloon) m_bal).Caption.Text = frmEdit.txtCaption.Text;
@@ -2159,6 +2163,8 @@ namespace Balloon
 			// A new balloon defaults to place 5 and connection 6, which the dialog shows first.
 			frmEdit.SetPlace(5, 6);
 			frmEdit.ShowDialog();
+			// The dialog ends on OK with Hide(), after which Mono leaves this form disabled.
+			this.Enabled = true;
 			if (frmEdit.m_bOK)
 			{
 				// SelectBalloon runs before the caption is set, so m_bal already refers to the new

@@ -17,6 +17,8 @@ namespace RelatedLine
             // The default path is the startup folder plus a fixed name with no extension.
             SaveFile.txtSaveFile.Text = System.Windows.Forms.Application.StartupPath + @"\関係線イメージ保存";
             SaveFile.ShowDialog(this);
+            // The dialog ends on OK with Hide(), after which Mono leaves this form disabled.
+            this.Enabled = true;
 
             // Saves only when the dialog reports OK, using the format and info the dialog
             // collected.
