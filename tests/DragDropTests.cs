@@ -25,19 +25,24 @@ namespace Tests
         }
 
         /// <summary>
-        /// Clicks a piece, then drags the selection to the chart point to (rows by y, time by x) and
-        /// drops it there, Ctrl held or not: the control's own drag data and its drop.
+        /// Presses a piece, then drags the selection to the chart point to (rows by y, time by x) and
+        /// drops it there, Ctrl held from the press or not: the control's own drag data and its drop.
         /// </summary>
         static void DragTo(AxKnTView chart, Piece piece, PointF to, bool ctrl)
         {
             RectangleF bar = Ui.Bar(chart, piece);
             PointF grip = new PointF(bar.Left + 5, bar.Top + bar.Height / 2);
-            Ui.Press(chart, grip);
-            List<Piece> dragged;
-            DataObject data = chart.DragData(piece, out dragged);
             Point screen = chart.PointToScreen(Point.Truncate(to));
-            var e = new DragEventArgs(data, ctrl ? 8 : 0, screen.X, screen.Y, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.Move);
-            typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chart, new object[] { e });
+            List<Piece> dragged = null;
+            DragEventArgs e = null;
+            Action drag = () =>
+            {
+                Ui.Press(chart, grip);
+                // Mono's X11 drop passes no keys in KeyState; Ctrl is held on the keyboard.
+                e = new DragEventArgs(chart.DragData(piece, out dragged), 0, screen.X, screen.Y, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.Move);
+                typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chart, new object[] { e });
+            };
+            if (ctrl) Ui.Holding(Keys.ControlKey, drag); else drag();
             chart.DragDone(dragged, e.Effect);
             Application.DoEvents();
         }
@@ -127,13 +132,16 @@ namespace Tests
             using (var form = Open())
             {
                 AxKnTView chart = Ui.Chart(form);
-                Piece piece = Draw(chart, 1, 150, 250), other = Draw(chart, 5, 180, 260);
+                Piece piece = Draw(chart, 1, 150, 250), other = Draw(chart, 5, 180, 260), extra = Draw(chart, 6, 300, 350);
                 RectangleF bar = Ui.Bar(chart, piece), otherBar = Ui.Bar(chart, other);
                 Ui.Drag(chart, MouseButtons.Left, Ui.Center(bar), Ui.Center(otherBar));
+                Ui.Holding(Keys.ControlKey, () => Ui.Press(chart, Ui.Center(Ui.Bar(chart, extra))));
                 var view = chart.Layout();
                 float down2 = 2 * view.RowHeight;
                 DragTo(chart, piece, new PointF(bar.Left + 5 + 40, bar.Top + bar.Height / 2 + down2), false);
                 Assert.Equal(0, chart.Items.Item(1).Pieces.Count);
+                Assert.Equal(0, chart.Items.Item(6).Pieces.Count);
+                Assert.Equal(1, chart.Items.Item(8).Pieces.Count);
                 Piece moved = chart.Items.Item(3).Pieces.Item(1);
                 Assert.Equal(((DateTime)piece.Start).AddMinutes(chart.CalcDragMinuteInterval(bar.Left + 45, 0, piece, 5)), moved.Start);
                 Assert.Equal(0x8bbc8fu, moved.BarShape.Fill.BackColor);
@@ -142,6 +150,7 @@ namespace Tests
                 Assert.Equal(piece.Balloons.Item(1).Caption.Text, moved.Balloons.Item(1).Caption.Text);
                 Assert.Equal(5, moved.RelatedLines.Item(1).RelationInfo.ItemIndex);
                 RectangleF movedBar = Ui.Bar(chart, moved);
+                Ui.Press(chart, Ui.Center(movedBar));
                 DragTo(chart, moved, new PointF(movedBar.Left + 5, movedBar.Top + movedBar.Height / 2 + view.RowHeight), true);
                 Assert.Equal(1, chart.Items.Item(3).Pieces.Count);
                 Assert.Equal(moved.Start, chart.Items.Item(4).Pieces.Item(1).Start);

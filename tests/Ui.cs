@@ -79,6 +79,15 @@ namespace Tests
             return new PointF((a.X + b.X) / 2, (a.Y + b.Y) / 2);
         }
 
+        /// <summary>Runs act with a key held down, as Mono's X11 keyboard state records a key the user holds.</summary>
+        public static void Holding(Keys key, Action act)
+        {
+            object keyboard = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            byte[] state = (byte[])keyboard.GetType().GetField("key_state_table", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(keyboard);
+            state[(int)key] = 0x80;
+            try { act(); } finally { state[(int)key] = 0; }
+        }
+
         /// <summary>Clicks a message box's button of the given result.</summary>
         public static void Answer(Form box, DialogResult result)
         {

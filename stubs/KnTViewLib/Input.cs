@@ -98,7 +98,8 @@ namespace AxKnTViewLib
         void Select(Piece p)
         {
             if ((ModifierKeys & Keys.Control) != 0) { p.Selected = !p.Selected; return; }
-            ClearSelection(p);
+            // A plain press on a selected piece keeps the selection, so a drag carries all of it.
+            if (!p.Selected) ClearSelection(p);
             p.Selected = true;
         }
 

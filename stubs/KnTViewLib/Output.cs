@@ -30,6 +30,8 @@ namespace AxKnTViewLib
         internal DataObject DragData(Piece under, out List<Piece> dragged)
         {
             View v = Layout();
+            // A Ctrl press on a selected piece unselects it; the piece the drag starts from goes along all the same.
+            under.Selected = true;
             dragged = new List<Piece>();
             for (int i = 1; i <= SelectedPieces.Count; i++) dragged.Add(SelectedPieces.Item(i));
             SelectedPieces data = new SelectedPieces(null) { Snapshot = new List<Piece>() };
@@ -92,7 +94,7 @@ namespace AxKnTViewLib
         {
             base.OnDragOver(e);
             e.Effect = OLEDropMode == TivOLEDropMode.tvoAutomatic && e.Data.GetDataPresent(DragFormat)
-                ? ((e.KeyState & 8) != 0 ? DragDropEffects.Copy : DragDropEffects.Move) : DragDropEffects.None;
+                ? ((e.KeyState & 8) != 0 || (ModifierKeys & Keys.Control) != 0 ? DragDropEffects.Copy : DragDropEffects.Move) : DragDropEffects.None;
         }
 
         protected override void OnDragEnter(DragEventArgs e) { base.OnDragEnter(e); OnDragOver(e); }
@@ -105,7 +107,8 @@ namespace AxKnTViewLib
             var args = new _DKnTViewEvents_OLEDragDropEvent
             {
                 data = new OLEDataObject { Pieces = Dropped(e.Data) }, x = p.X, y = p.Y,
-                shift = ((e.KeyState & 4) != 0 ? 1 : 0) | ((e.KeyState & 8) != 0 ? 2 : 0) | ((e.KeyState & 32) != 0 ? 4 : 0),
+                // Mono's X11 drag and drop passes no keys in KeyState, so the keyboard's are taken too.
+                shift = ((e.KeyState & 4) != 0 ? 1 : 0) | ((e.KeyState & 8) != 0 ? 2 : 0) | ((e.KeyState & 32) != 0 ? 4 : 0) | Shift(),
             };
             if (OLEDragDrop != null) OLEDragDrop(this, args);
             e.Effect = args.effect.Value == 2 ? DragDropEffects.Move : args.effect.Value == 1 ? DragDropEffects.Copy : DragDropEffects.None;
