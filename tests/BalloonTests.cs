@@ -263,7 +263,8 @@ namespace Tests
             {
                 var b = Selected(form);
                 TivFillPattern pattern = b.BalloonShape.Fill.Pattern;
-                uint fore = b.BalloonShape.Fill.ForeColor, back = b.BalloonShape.Fill.BackColor;
+                uint fore = b.BalloonShape.Fill.ForeColor;
+                Assert.Equal("ツールヒントの背景色", Label(form, "_lblFillColor_1"));
                 Ui.Click(form, "cmdFill");
                 Ui.Click(form, "_cmdFillColor_0");
                 Ui.Click(form, "_cmdFillColor_1");
@@ -271,7 +272,7 @@ namespace Tests
                 Ui.Click(form, "cmdLineColor");
                 Assert.NotEqual(pattern, b.BalloonShape.Fill.Pattern);
                 Assert.NotEqual(fore, b.BalloonShape.Fill.ForeColor);
-                Assert.NotEqual(back, b.BalloonShape.Fill.BackColor);
+                Assert.Equal((uint)ColorTranslator.ToOle(Color.Red), b.BalloonShape.Fill.BackColor);
                 Assert.Equal(TivLineStyle.tivLineDash, b.BalloonShape.Line.Style);
                 Assert.Equal((uint)ColorTranslator.ToOle(Color.Lime), b.BalloonShape.Line.Color);
                 Assert.Equal("緑", Label(form, "lblLineColor"));

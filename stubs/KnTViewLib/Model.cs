@@ -392,7 +392,7 @@ namespace KnTViewLib
         public TivBalShapeSizeStyle SizeStyle;
         public TivBalShapeBeakBaseStyle BeakBaseStyle;
         public float ConnectionHitTestWidth = 45;
-        public FillFormat Fill = new FillFormat { BackColor = 0xE0FFFF };
+        public FillFormat Fill = new FillFormat { BackColor = (uint)ColorTranslator.ToOle(SystemColors.Info) };
         public LineFormat Line = new LineFormat();
     }
 
