@@ -90,11 +90,17 @@ namespace AxKnTViewLib
                 return (SelectedPieces)new BinaryFormatter().Deserialize(ms);
         }
 
+        /// <summary>
+        /// A drag's keys as the events' shift (1 Shift, 2 Ctrl, 4 Alt). Mono's X11 drag and drop
+        /// passes no keys in KeyState, so the keyboard's are taken too.
+        /// </summary>
+        static int Shift(DragEventArgs e) { return ((e.KeyState & 4) != 0 ? 1 : 0) | ((e.KeyState & 8) != 0 ? 2 : 0) | ((e.KeyState & 32) != 0 ? 4 : 0) | Shift(); }
+
         protected override void OnDragOver(DragEventArgs e)
         {
             base.OnDragOver(e);
             e.Effect = OLEDropMode == TivOLEDropMode.tvoAutomatic && e.Data.GetDataPresent(DragFormat)
-                ? ((e.KeyState & 8) != 0 || (ModifierKeys & Keys.Control) != 0 ? DragDropEffects.Copy : DragDropEffects.Move) : DragDropEffects.None;
+                ? ((Shift(e) & 2) != 0 ? DragDropEffects.Copy : DragDropEffects.Move) : DragDropEffects.None;
         }
 
         protected override void OnDragEnter(DragEventArgs e) { base.OnDragEnter(e); OnDragOver(e); }
@@ -107,8 +113,7 @@ namespace AxKnTViewLib
             var args = new _DKnTViewEvents_OLEDragDropEvent
             {
                 data = new OLEDataObject { Pieces = Dropped(e.Data) }, x = p.X, y = p.Y,
-                // Mono's X11 drag and drop passes no keys in KeyState, so the keyboard's are taken too.
-                shift = ((e.KeyState & 4) != 0 ? 1 : 0) | ((e.KeyState & 8) != 0 ? 2 : 0) | ((e.KeyState & 32) != 0 ? 4 : 0) | Shift(),
+                shift = Shift(e),
             };
             if (OLEDragDrop != null) OLEDragDrop(this, args);
             e.Effect = args.effect.Value == 2 ? DragDropEffects.Move : args.effect.Value == 1 ? DragDropEffects.Copy : DragDropEffects.None;
