@@ -55,6 +55,8 @@ namespace Tests
             using (var form = Open())
             {
                 AxKnTView chart = Ui.Chart(form);
+                // The IDs go to the control as text; a char would reach it as its character code.
+                Assert.All(Enumerable.Range(1, chart.Items.Count), i => Assert.IsType<string>(chart.Items.Item(i).Cells.Item(1).Value));
                 SortBy(form, 1, "mnuCompareBinary");
                 Assert.Equal(new[] { "1", "10", "2", "21", "4", "7" }, Column(chart, 1));
                 SortBy(form, 1, "mnuCompareNumber");

@@ -2140,6 +2140,7 @@ namespace Balloon
 				// SetBalloonPlace rewrites the Tag as well, so later edits read the new codes.
 				SetBalloonPlace(m_bal, frmEdit.m_nPlace, frmEdit.m_nConnection);
 			}
+			frmEdit.Dispose();
 		}
 
 		/// <summary>
@@ -2172,6 +2173,7 @@ namespace Balloon
 				SelectBalloon(AddBalloon(m_piece, frmEdit.m_nPlace, frmEdit.m_nConnection));
 				((KnTViewLib.Balloon) m_bal).Caption.Text = frmEdit.txtCaption.Text;
 			}
+			frmEdit.Dispose();
 		}
 
 		private void menuPieceRemove_Click(System.Object sender, System.EventArgs e)
@@ -3316,6 +3318,12 @@ namespace Balloon
 			SP = tvTarget.SelectedPieces;
 			for (i = SP.Count; i >= 1; i--)
 			{
+				// A selected balloon goes with its piece, so the selection is cleared as in
+				// menuBalRemove_Click.
+				if ((object) m_bal != null && m_bal.Parent == SP.Item(i))
+				{
+					m_bal = null;
+				}
 				tvTarget.Items.Item(SP.Item(i).ItemIndex).Pieces.Remove(SP.Item(i).Index);
 			}
 		}

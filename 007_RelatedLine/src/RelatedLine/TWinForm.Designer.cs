@@ -1446,8 +1446,7 @@ namespace RelatedLine
 
             while (intloop < m_colorList.Count)
             {
-                ColorProp = m_colorList[intloop] as TColorProp;
-                if (ColorProp.Value == color)
+                if ((m_colorList[intloop] as TColorProp).Value == color)
                 {
                     if (intloop < m_colorList.Count - 1)
                     {

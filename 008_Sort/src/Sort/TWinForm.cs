@@ -291,17 +291,17 @@ namespace Sort
 		{
 			// Column 1 holds the task ID and column 2 the name. By start time the rows run Debug
 			// 0:00, デバッグ 1:00, Document 2:00, デベロップ 3:00, ﾃﾞﾍﾞﾛｯﾌﾟ 4:00, Develop 5:00.
-			KnTView1.Cell(1, 1).Value='1';
+			KnTView1.Cell(1, 1).Value="1";
 			KnTView1.Cell(1, 2).Value="Develop";
-			KnTView1.Cell(2, 1).Value='2';
+			KnTView1.Cell(2, 1).Value="2";
 			KnTView1.Cell(2, 2).Value="Document";
 			KnTView1.Cell(3, 1).Value="10";
 			KnTView1.Cell(3, 2).Value="Debug";
-			KnTView1.Cell(4, 1).Value='7';
+			KnTView1.Cell(4, 1).Value="7";
 			KnTView1.Cell(4, 2).Value="ﾃﾞﾍﾞﾛｯﾌﾟ";
 			KnTView1.Cell(5, 1).Value="21";
 			KnTView1.Cell(5, 2).Value="デベロップ";
-			KnTView1.Cell(6, 1).Value='4';
+			KnTView1.Cell(6, 1).Value="4";
 			KnTView1.Cell(6, 2).Value="デバッグ";
 
 			KnTViewLib.Piece piece;

@@ -287,10 +287,6 @@ namespace Elrevia.Delphi.Units
 					i++;
 					NoDigits = false;
 				}
-				// After a wrap the sign of Result no longer matches the parsed sign, so i is
-				// stepped back one position to mark the offending character in Code.
-				if ((Result != 0) && (IsNeg != (Result < 0)))
-					i--;
 			}
 			// Code is 0 only when every character was consumed and at least one digit was read.
 			// Otherwise it is the 1-based position of the first character that was not used, and

@@ -1135,6 +1135,11 @@ namespace Elrevia.Vcl.Units
                     }
                     finally
                     {
+                        if (!(LocaleKey == null))
+                        {
+                            LocaleKey.Close();
+                        }
+
                         CodeAccessPermission.RevertAssert ();
                     }
                 }
