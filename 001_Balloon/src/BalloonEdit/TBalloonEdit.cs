@@ -393,35 +393,35 @@ namespace BalloonEdit
 					// The index comes from the control Name suffix, not from the button's place on
 					// screen. Index 0 is left, then counterclockwise: 1 lower left, 2 below, 3
 					// lower right, 4 right, 5 upper right, 6 above, 7 upper left.
-					if (Elrevia.Delphi.Units.System.bz(Button.Name, "_optPlace_0") == 0)
+					if (Elrevia.Delphi.Units.System.StrCompare(Button.Name, "_optPlace_0") == 0)
 					{
 						Index = 0;
 					}
-					else if (Elrevia.Delphi.Units.System.bz(Button.Name, "_optPlace_1") == 0)
+					else if (Elrevia.Delphi.Units.System.StrCompare(Button.Name, "_optPlace_1") == 0)
 					{
 						Index = 1;
 					}
-					else if (Elrevia.Delphi.Units.System.bz(Button.Name, "_optPlace_2") == 0)
+					else if (Elrevia.Delphi.Units.System.StrCompare(Button.Name, "_optPlace_2") == 0)
 					{
 						Index = 2;
 					}
-					else if (Elrevia.Delphi.Units.System.bz(Button.Name, "_optPlace_3") == 0)
+					else if (Elrevia.Delphi.Units.System.StrCompare(Button.Name, "_optPlace_3") == 0)
 					{
 						Index = 3;
 					}
-					else if (Elrevia.Delphi.Units.System.bz(Button.Name, "_optPlace_4") == 0)
+					else if (Elrevia.Delphi.Units.System.StrCompare(Button.Name, "_optPlace_4") == 0)
 					{
 						Index = 4;
 					}
-					else if (Elrevia.Delphi.Units.System.bz(Button.Name, "_optPlace_5") == 0)
+					else if (Elrevia.Delphi.Units.System.StrCompare(Button.Name, "_optPlace_5") == 0)
 					{
 						Index = 5;
 					}
-					else if (Elrevia.Delphi.Units.System.bz(Button.Name, "_optPlace_6") == 0)
+					else if (Elrevia.Delphi.Units.System.StrCompare(Button.Name, "_optPlace_6") == 0)
 					{
 						Index = 6;
 					}
-					else if (Elrevia.Delphi.Units.System.bz(Button.Name, "_optPlace_7") == 0)
+					else if (Elrevia.Delphi.Units.System.StrCompare(Button.Name, "_optPlace_7") == 0)
 					{
 						Index = 7;
 					}
@@ -436,35 +436,35 @@ namespace BalloonEdit
 				if (Button.Checked)
 				{
 					System.Int32 Index = 0;
-					if (Elrevia.Delphi.Units.System.bz(Button.Name, "_optConnection_0") == 0)
+					if (Elrevia.Delphi.Units.System.StrCompare(Button.Name, "_optConnection_0") == 0)
 					{
 						Index = 0;
 					}
-					else if (Elrevia.Delphi.Units.System.bz(Button.Name, "_optConnection_1") == 0)
+					else if (Elrevia.Delphi.Units.System.StrCompare(Button.Name, "_optConnection_1") == 0)
 					{
 						Index = 1;
 					}
-					else if (Elrevia.Delphi.Units.System.bz(Button.Name, "_optConnection_2") == 0)
+					else if (Elrevia.Delphi.Units.System.StrCompare(Button.Name, "_optConnection_2") == 0)
 					{
 						Index = 2;
 					}
-					else if (Elrevia.Delphi.Units.System.bz(Button.Name, "_optConnection_3") == 0)
+					else if (Elrevia.Delphi.Units.System.StrCompare(Button.Name, "_optConnection_3") == 0)
 					{
 						Index = 3;
 					}
-					else if (Elrevia.Delphi.Units.System.bz(Button.Name, "_optConnection_4") == 0)
+					else if (Elrevia.Delphi.Units.System.StrCompare(Button.Name, "_optConnection_4") == 0)
 					{
 						Index = 4;
 					}
-					else if (Elrevia.Delphi.Units.System.bz(Button.Name, "_optConnection_5") == 0)
+					else if (Elrevia.Delphi.Units.System.StrCompare(Button.Name, "_optConnection_5") == 0)
 					{
 						Index = 5;
 					}
-					else if (Elrevia.Delphi.Units.System.bz(Button.Name, "_optConnection_6") == 0)
+					else if (Elrevia.Delphi.Units.System.StrCompare(Button.Name, "_optConnection_6") == 0)
 					{
 						Index = 6;
 					}
-					else if (Elrevia.Delphi.Units.System.bz(Button.Name, "_optConnection_7") == 0)
+					else if (Elrevia.Delphi.Units.System.StrCompare(Button.Name, "_optConnection_7") == 0)
 					{
 						Index = 7;
 					}

@@ -494,14 +494,6 @@ namespace Elrevia.Delphi.Units
 			Result = new String(Val, 1);
 			return Result;
 		}
-		// The names SysUtils and TBalloonEdit call these members by.
-		public static object bo { get { return LastException; } set { LastException = value; } }
-		public static string bp(Type AType, string ID) { return LoadResString(AType, ID); }
-		public static int br(string s, ref int code) { return ValInt32(s, ref code); }
-		public static void bv(ref byte[] Dest, int Elem, int Size) { SetInclude(ref Dest, Elem, Size); }
-		public static int bx(string L, string R) { return StrCompare(L, R); }
-		public static int bz(string L, string R) { return StrCompare(L, R); }
-		public static string ca(char Val) { return CharToStr(Val); }
 		/// <summary>
 		/// System initialization
 		/// </summary>

@@ -274,10 +274,10 @@ namespace Elrevia.Vcl.Units
         {
             int Result = default;
             int E = default;
-            Result = Elrevia.Delphi.Units.System.br(S,ref E);
+            Result = Elrevia.Delphi.Units.System.ValInt32(S,ref E);
             if (E != 0)
             {
-                SysUtils.ConvertErrorFmt(Elrevia.Delphi.Units.System.bp(typeof(SysConst),"Elrevia.Vcl.SysConst:SInvalidInteger"),new object[]{S});
+                SysUtils.ConvertErrorFmt(Elrevia.Delphi.Units.System.LoadResString(typeof(SysConst),"Elrevia.Vcl.SysConst:SInvalidInteger"),new object[]{S});
             }
 
             return Result;
@@ -298,7 +298,7 @@ namespace Elrevia.Vcl.Units
         {
             bool Result = default;
             int E = default;
-            Value = Elrevia.Delphi.Units.System.br(S,ref E);
+            Value = Elrevia.Delphi.Units.System.ValInt32(S,ref E);
             Result = (E == 0);
             return Result;
         }
@@ -326,29 +326,29 @@ namespace Elrevia.Vcl.Units
         /// </summary>
         internal static void AdjustFormatProvider(NumberFormatInfo AFormat, bool AdjustCurrencyFormat)
         {
-            if (Elrevia.Delphi.Units.System.bx(AFormat.CurrencyDecimalSeparator,SysUtils.DecimalSeparator) != 0)
+            if (Elrevia.Delphi.Units.System.StrCompare(AFormat.CurrencyDecimalSeparator,SysUtils.DecimalSeparator) != 0)
             {
                 AFormat.CurrencyDecimalSeparator = SysUtils.DecimalSeparator;
             }
 
-            if (Elrevia.Delphi.Units.System.bx(AFormat.CurrencyGroupSeparator,SysUtils.ThousandSeparator) != 0)
+            if (Elrevia.Delphi.Units.System.StrCompare(AFormat.CurrencyGroupSeparator,SysUtils.ThousandSeparator) != 0)
             {
                 AFormat.CurrencyGroupSeparator = SysUtils.ThousandSeparator;
             }
 
-            if (Elrevia.Delphi.Units.System.bx(AFormat.NumberDecimalSeparator,SysUtils.DecimalSeparator) != 0)
+            if (Elrevia.Delphi.Units.System.StrCompare(AFormat.NumberDecimalSeparator,SysUtils.DecimalSeparator) != 0)
             {
                 AFormat.NumberDecimalSeparator = SysUtils.DecimalSeparator;
             }
 
-            if (Elrevia.Delphi.Units.System.bx(AFormat.NumberGroupSeparator,SysUtils.ThousandSeparator) != 0)
+            if (Elrevia.Delphi.Units.System.StrCompare(AFormat.NumberGroupSeparator,SysUtils.ThousandSeparator) != 0)
             {
                 AFormat.NumberGroupSeparator = SysUtils.ThousandSeparator;
             }
 
             if (AdjustCurrencyFormat)
             {
-                if (Elrevia.Delphi.Units.System.bx(AFormat.CurrencySymbol,SysUtils.CurrencyString) != 0)
+                if (Elrevia.Delphi.Units.System.StrCompare(AFormat.CurrencySymbol,SysUtils.CurrencyString) != 0)
                 {
                     AFormat.CurrencySymbol = SysUtils.CurrencyString;
                 }
@@ -377,7 +377,7 @@ namespace Elrevia.Vcl.Units
 
         internal static void FormatError()
         {
-            throw new System.FormatException(Elrevia.Delphi.Units.System.bp(typeof(Elrevia.Delphi.Units.System),"Elrevia.Delphi.System:SInvalidFormatString"));
+            throw new System.FormatException(Elrevia.Delphi.Units.System.LoadResString(typeof(Elrevia.Delphi.Units.System),"Elrevia.Delphi.System:SInvalidFormatString"));
         }
 
         /// <summary>
@@ -637,7 +637,7 @@ namespace Elrevia.Vcl.Units
             double Value = default;
             if (!SysUtils.TryStrToFloat(S,out Value))
             {
-                SysUtils.ConvertErrorFmt(Elrevia.Delphi.Units.System.bp(typeof(SysConst),"Elrevia.Vcl.SysConst:SInvalidFloat"),new object[]{S});
+                SysUtils.ConvertErrorFmt(Elrevia.Delphi.Units.System.LoadResString(typeof(SysConst),"Elrevia.Vcl.SysConst:SInvalidFloat"),new object[]{S});
             }
 
             Result = (double)(Value);
@@ -776,7 +776,7 @@ namespace Elrevia.Vcl.Units
                                 I = SysUtils.AddStringToFormat(SB,I,"'");
                                 while (I <= L && Format[checked((int)(I-1))] != '\'')
                                 {
-                                    I = SysUtils.AddStringToFormat(SB,I,Elrevia.Delphi.Units.System.ca(Format[checked((int)(I-1))]));
+                                    I = SysUtils.AddStringToFormat(SB,I,Elrevia.Delphi.Units.System.CharToStr(Format[checked((int)(I-1))]));
                                 }
 
                                 if (I <= L)
@@ -791,7 +791,7 @@ namespace Elrevia.Vcl.Units
                                 // becomes 'd'. A trailing backslash is kept as it is.
                                 if (I < L)
                                 {
-                                    SB.Append(SysUtils.QuotedStr(Elrevia.Delphi.Units.System.ca(Format[checked((int)(I+1-1))]),'\''));
+                                    SB.Append(SysUtils.QuotedStr(Elrevia.Delphi.Units.System.CharToStr(Format[checked((int)(I+1-1))]),'\''));
                                     I += 2;
                                 }
                                 else
@@ -848,7 +848,7 @@ namespace Elrevia.Vcl.Units
                                 break;
 
                             default:
-                                I = SysUtils.AddStringToFormat(SB,I,Elrevia.Delphi.Units.System.ca(Format[checked((int)(I-1))]));
+                                I = SysUtils.AddStringToFormat(SB,I,Elrevia.Delphi.Units.System.CharToStr(Format[checked((int)(I-1))]));
                                 break;
                         }
                     }
@@ -889,7 +889,7 @@ namespace Elrevia.Vcl.Units
                         High++;
                         do
                         {
-                            Elrevia.Delphi.Units.System.bv(ref SysUtils.LeadBytes,I,32);
+                            Elrevia.Delphi.Units.System.SetInclude(ref SysUtils.LeadBytes,I,32);
                             I++;
                         }
                         while (I != High);
@@ -1020,7 +1020,7 @@ namespace Elrevia.Vcl.Units
             CultureInfo Result = default;
             CultureInfo[] cultures = default;
             int i = 0;
-            if (Elrevia.Delphi.Units.System.bx(Lang,"") != 0)
+            if (Elrevia.Delphi.Units.System.StrCompare(Lang,"") != 0)
             {
                 if ((Lang == null ? 0 : Lang.Length) == 3)
                 {
@@ -1099,7 +1099,7 @@ namespace Elrevia.Vcl.Units
                                 LocaleValue = LocaleKey.GetValue(string.Empty);
                             }
 
-                            if (LocaleValue is string && Elrevia.Delphi.Units.System.bx(LocaleValue as string,"") != 0)
+                            if (LocaleValue is string && Elrevia.Delphi.Units.System.StrCompare(LocaleValue as string,"") != 0)
                             {
                                 // Short language codes are looked up only on that path; otherwise
                                 // the value must be a culture name.
@@ -1118,16 +1118,16 @@ namespace Elrevia.Vcl.Units
                                     {
                                         if (E is System.Runtime.CompilerServices.RuntimeWrappedException)
                                         {
-                                            Elrevia.Delphi.Units.System.bo = ((System.Runtime.CompilerServices.RuntimeWrappedException) E).WrappedException;
+                                            Elrevia.Delphi.Units.System.LastException = ((System.Runtime.CompilerServices.RuntimeWrappedException) E).WrappedException;
                                         }
                                         else
                                         {
-                                            Elrevia.Delphi.Units.System.bo = E;
+                                            Elrevia.Delphi.Units.System.LastException = E;
                                         }
 
                                         // An invalid culture name is ignored, and the thread's UI
                                         // culture is kept.
-                                        Elrevia.Delphi.Units.System.bo = null;
+                                        Elrevia.Delphi.Units.System.LastException = null;
                                     }
                                 }
                             }
@@ -1145,8 +1145,8 @@ namespace Elrevia.Vcl.Units
                 }
                 catch (SecurityException E)
                 {
-                    Elrevia.Delphi.Units.System.bo = E;
-                    Elrevia.Delphi.Units.System.bo = null;
+                    Elrevia.Delphi.Units.System.LastException = E;
+                    Elrevia.Delphi.Units.System.LastException = null;
                 }
                 catch (System.Exception E)
                 {
@@ -1156,7 +1156,7 @@ namespace Elrevia.Vcl.Units
                         F = ((System.Runtime.CompilerServices.RuntimeWrappedException) E).WrappedException;
                     }
 
-                    Elrevia.Delphi.Units.System.bo = F;
+                    Elrevia.Delphi.Units.System.LastException = F;
                     throw ;
                 }
 
