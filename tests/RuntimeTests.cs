@@ -132,7 +132,7 @@ namespace Tests
         public void LookupsAnswerTheClassesOwnMetaclass()
         {
             var handle = typeof(HitTest.TWinForm).TypeHandle;
-            b meta = RtlSystem.GetMetaFromHandle(handle);
+            TObjectClass meta = RtlSystem.GetMetaFromHandle(handle);
             Assert.Same(HitTest.TWinForm.MetaTWinForm.Instance, meta);
             Assert.Same(meta, RtlSystem.GetClassFromHandle(handle));
             Assert.Same(meta, RtlSystem.GetMetaType(handle));
@@ -148,7 +148,7 @@ namespace Tests
             var meta = Balloon.TColorProp.MetaTColorProp.Instance;
             Assert.Equal("TColorProp", Balloon.TColorProp.ClassName(meta));
             Assert.True(Balloon.TColorProp.ClassNameIs(meta, "tcolorprop"));
-            b parent = Balloon.TColorProp.ClassParent(meta);
+            TObjectClass parent = Balloon.TColorProp.ClassParent(meta);
             Assert.Equal(typeof(object), TObjectHelper.ClassInfo(parent));
             Assert.Equal(typeof(Balloon.TColorProp), Balloon.TColorProp.ClassInfo(meta));
             Assert.True(Balloon.TColorProp.InheritsFrom(meta, parent));

@@ -10,7 +10,7 @@ namespace Balloon
 	{
 		[global::System.CLSCompliant(false)]
 		[global::System.Runtime.InteropServices.ComVisible(false)]
-		public class MetaTColorProp : b
+		public class MetaTColorProp : TObjectClass
 		{
 			public static MetaTColorProp Instance;
 			
@@ -45,10 +45,10 @@ namespace Balloon
 			TObjectHelper.Free(this);
 		}
 		
-		[return: TAliasType(typeof(b))]
-		public b ClassType()
+		[return: TAliasType(typeof(TObjectClass))]
+		public TObjectClass ClassType()
 		{
-			b result = TObjectHelper.ClassType(this);
+			TObjectClass result = TObjectHelper.ClassType(this);
 			return result;
 		}
 		
@@ -67,10 +67,10 @@ namespace Balloon
 		}
 		
 		[TMethod(4)]
-		[return: TAliasType(typeof(b))]
-		public static b ClassParent(MetaTColorProp Self)
+		[return: TAliasType(typeof(TObjectClass))]
+		public static TObjectClass ClassParent(MetaTColorProp Self)
 		{
-			b result = TObjectHelper.ClassParent(Self);
+			TObjectClass result = TObjectHelper.ClassParent(Self);
 			return result;
 		}
 		
@@ -82,7 +82,7 @@ namespace Balloon
 		}
 		
 		[TMethod(4)]
-		public static bool InheritsFrom(MetaTColorProp Self, b AClass)
+		public static bool InheritsFrom(MetaTColorProp Self, TObjectClass AClass)
 		{
 			bool result = TObjectHelper.InheritsFrom(Self, AClass);
 			return result;

@@ -122,7 +122,7 @@ namespace HitTest
 		// お約束のおまじない
 		[System.CLSCompliantAttribute(false)]
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-		public class MetaTWinForm:Elrevia.Delphi.a
+		public class MetaTWinForm:Elrevia.Delphi.TObjectClass
 		{
 			public static MetaTWinForm Instance;
 			
@@ -258,7 +258,6 @@ namespace HitTest
 		private void KnTView1_MouseMoveEvent(System.Object sender, AxKnTViewLib._DKnTViewEvents_MouseMoveEvent e)
 		{
 			KnTViewLib.HitTestResult Result; // オブジェクトテストの結果
-			bool DelphiTrue = true;
 			float x = (float) e.x;
 			float y = (float) e.y;
 			Result = KnTView1.HitTest(x, y);
@@ -271,8 +270,7 @@ namespace HitTest
 					break;
 				case KnTViewLib.TivObjectType.Cell:  // セル
 					ResultString = string.Format("セル({0}, {1})", Result.ItemIndex, Result.ColumnIndex);
-					// OnImage is compared with a bool true.
-					if (Result.OnImage == DelphiTrue)
+					if (Result.OnImage)
 					{
 						ResultString = string.Format("{0}のイメージ上", ResultString);
 					}

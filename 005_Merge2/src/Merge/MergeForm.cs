@@ -15,7 +15,7 @@ namespace Merge
 #region Metaclass and constructor
     [System.CLSCompliantAttribute(false)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    public class MergeFormMeta : Elrevia.Delphi.b
+    public class MergeFormMeta : Elrevia.Delphi.TObjectClass
     {
       /// <summary>
       /// Each call builds a new MergeForm.

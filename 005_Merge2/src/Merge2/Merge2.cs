@@ -22,27 +22,27 @@ namespace Merge2
 
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class aa : Elrevia.Delphi.Class
+		public class MetaMerge2Form : Elrevia.Delphi.Class
 		{
-			static aa()
+			static MetaMerge2Form()
 			{
-				// bj is set before Merge2Form's initializer is requested, so it is already
+				// Instance is set before Merge2Form's initializer is requested, so it is already
 				// non-null when that chain runs.
-				bj = new Merge2Form.aa();
+				Instance = new Merge2Form.MetaMerge2Form();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Merge2Form).TypeHandle);
 			}
 #line 11 "Form~Merge2.pas"
-			public static Merge2Form.aa bj = null;
+			public static Merge2Form.MetaMerge2Form Instance = null;
 			/// <summary>
 			/// Every call builds a separate new form; none is cached.
 			/// </summary>
-			public virtual object __n44d8890f883820620ec58307()
+			public virtual object CreateInstance()
 			{
 				object Result;
 				Result = new Merge2Form();
 				return Result;
 			}
-			public aa() : base()
+			public MetaMerge2Form() : base()
 			{
 				// Ties this instance to the Merge2Form type.
 				this.FInstanceTypeHandle = typeof(Merge2Form).TypeHandle;

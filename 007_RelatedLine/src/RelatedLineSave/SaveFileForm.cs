@@ -35,24 +35,24 @@ namespace RelatedLineSave
 
         [System.CLSCompliant(false)]
         [global::System.Runtime.InteropServices.ComVisible(false)]
-        public class aa : Elrevia.Delphi.b
+        public class MetaSaveFileForm : Elrevia.Delphi.TObjectClass
         {
-            public aa()
+            public MetaSaveFileForm()
             {
                 FInstanceTypeHandle = typeof(SaveFileForm).TypeHandle;
             }
 
-            public static global::RelatedLineSave.SaveFileForm.aa bk = new global::RelatedLineSave.SaveFileForm.aa();
+            public static global::RelatedLineSave.SaveFileForm.MetaSaveFileForm Instance = new global::RelatedLineSave.SaveFileForm.MetaSaveFileForm();
 
-            static aa()
+            static MetaSaveFileForm()
             {
                 RuntimeHelpers.RunClassConstructor(typeof(SaveFileForm).TypeHandle);
             }
 
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object CreateInstance()
             {
-                object a = new SaveFileForm();
-                return a;
+                object result = new SaveFileForm();
+                return result;
             }
         }
 

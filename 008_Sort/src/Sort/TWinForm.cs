@@ -266,7 +266,7 @@ namespace Sort
 		#region DelphiConverter specific code
 
 		[System.CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)] 
-		public class MetaTWinForm : Elrevia.Delphi.a
+		public class MetaTWinForm : Elrevia.Delphi.TObjectClass
 		{
 			public static MetaTWinForm Instance;
 			public MetaTWinForm()

@@ -25,7 +25,7 @@ namespace Elrevia.Delphi
     /// </summary>
     public interface IProxySystemSupport
     {
-        bool GetMethodAddress([TAliasType(typeof(b))] b AClass, [System.Runtime.InteropServices.In] string AName, out System.Reflection.MemberInfo ACode);
+        bool GetMethodAddress([TAliasType(typeof(TObjectClass))] TObjectClass AClass, [System.Runtime.InteropServices.In] string AName, out System.Reflection.MemberInfo ACode);
     }
 
     /// <summary>

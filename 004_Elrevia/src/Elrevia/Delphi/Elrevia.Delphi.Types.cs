@@ -93,28 +93,24 @@ namespace Elrevia.Delphi
     }
 
     /// <summary>
-    /// The object that units lock on; d is the same thing under its other name.
+    /// The object that units lock on.
     /// </summary>
     public class TSyncObject { }
-    public class d : TSyncObject { }
 
     /// <summary>
     /// Metaclass: one instance stands for a class (its instance type) and is what the
-    /// System lookups return. a, Class, ClassReference and TObjectClass are the same thing under
-    /// other names.
+    /// System lookups return. Class and ClassReference are the same thing under other names.
     /// </summary>
-    public class b
+    public class TObjectClass
     {
         protected RuntimeTypeHandle FInstanceTypeHandle;
-        public b() { }
-        public b(RuntimeTypeHandle ATypeHandle) { FInstanceTypeHandle = ATypeHandle; }
+        public TObjectClass() { }
+        public TObjectClass(RuntimeTypeHandle ATypeHandle) { FInstanceTypeHandle = ATypeHandle; }
         public void SetInstanceType(RuntimeTypeHandle ATypeHandle) { FInstanceTypeHandle = ATypeHandle; }
         internal Type InstanceType { get { return Type.GetTypeFromHandle(FInstanceTypeHandle); } }
     }
-    public class a : b { }
-    public class Class : b { }
-    public class ClassReference : b { }
-    public class TObjectClass : b { }
+    public class Class : TObjectClass { }
+    public class ClassReference : TObjectClass { }
 
     /// <summary>
     /// The TObject services that classes forward to: names and parents of metaclasses, method
@@ -136,7 +132,7 @@ namespace Elrevia.Delphi
                 Disposable.Dispose();
         }
 
-        public static b ClassType(object Self)
+        public static TObjectClass ClassType(object Self)
         {
             return Units.System.GetMetaFromObject(Self);
         }
@@ -145,7 +141,7 @@ namespace Elrevia.Delphi
         /// With TraditionalClassNames the bare type name ("TColorProp"), otherwise the full one
         /// ("Balloon.TColorProp"); the VCLGetClassName hook has the last word.
         /// </summary>
-        public static string ClassName(b Self)
+        public static string ClassName(TObjectClass Self)
         {
             Type AType = ClassInfo(Self);
             string Result = Units.System.TraditionalClassNames ? AType.Name : AType.FullName;
@@ -154,23 +150,23 @@ namespace Elrevia.Delphi
             return Result;
         }
 
-        public static bool ClassNameIs(b Self, string Name)
+        public static bool ClassNameIs(TObjectClass Self, string Name)
         {
             return string.Compare(ClassName(Self), Name, StringComparison.OrdinalIgnoreCase) == 0;
         }
 
-        public static b ClassParent(b Self)
+        public static TObjectClass ClassParent(TObjectClass Self)
         {
             Type Parent = ClassInfo(Self).BaseType;
             return Parent == null ? null : Units.System.GetMetaFromHandle(Parent.TypeHandle);
         }
 
-        public static Type ClassInfo(b Self)
+        public static Type ClassInfo(TObjectClass Self)
         {
             return Self.InstanceType;
         }
 
-        public static bool InheritsFrom(b Self, b AClass)
+        public static bool InheritsFrom(TObjectClass Self, TObjectClass AClass)
         {
             if (AClass == null)
                 return false;
@@ -182,7 +178,7 @@ namespace Elrevia.Delphi
         /// The proxy, when installed, answers first; otherwise the public or non-public method
         /// of that name (case ignored), remembered per class in MethodMaps. Null when none.
         /// </summary>
-        public static MemberInfo MethodAddress(b Self, string AName)
+        public static MemberInfo MethodAddress(TObjectClass Self, string AName)
         {
             MemberInfo Result = null;
             if (Units.System.ProxySystemSupport != null && Units.System.ProxySystemSupport.GetMethodAddress(Self, AName, out Result))
@@ -205,7 +201,7 @@ namespace Elrevia.Delphi
             return Result;
         }
 
-        public static string MethodName(b Self, MemberInfo ACode)
+        public static string MethodName(TObjectClass Self, MemberInfo ACode)
         {
             if (ACode == null || !ACode.DeclaringType.IsAssignableFrom(ClassInfo(Self)))
                 return "";

@@ -326,24 +326,24 @@ namespace Elrevia.Delphi.Units
 			}
 			MetaTypeMap = NewTable;
 		}
-		public static b GetClassFromHandle(RuntimeTypeHandle ATypeHandle)
+		public static TObjectClass GetClassFromHandle(RuntimeTypeHandle ATypeHandle)
 		{
-			b Result = null;
+			TObjectClass Result = null;
 			InitMetaTypeMap();
-			Result = MetaTypeMap[ATypeHandle] as b;
+			Result = MetaTypeMap[ATypeHandle] as TObjectClass;
 			if (Result != null)
 				return Result;
 			Type typeInfo = Type.GetTypeFromHandle(ATypeHandle);
 			Type Instance = typeInfo;
 			// For a type that is not itself a metaclass, the lookup is for a nested public
 			// "Meta<Name>" type that exposes a static "Instance" field.
-			if (!Instance.IsSubclassOf(typeof(b)))
+			if (!Instance.IsSubclassOf(typeof(TObjectClass)))
 			{
 				Instance = Instance.GetNestedType("Meta" + Instance.Name, BindingFlags.Public | BindingFlags.Static);
 			}
 			if (Instance != null)
 			{
-				Result = Instance.GetField("Instance").GetValue(null) as b;
+				Result = Instance.GetField("Instance").GetValue(null) as TObjectClass;
 			}
 			else
 			{
@@ -351,36 +351,36 @@ namespace Elrevia.Delphi.Units
 				Type baseType = typeInfo.BaseType;
 				if (baseType != null)
 				{
-					b parentMeta = GetClassFromHandle(baseType.TypeHandle);
+					TObjectClass parentMeta = GetClassFromHandle(baseType.TypeHandle);
 					// look for a default constructor
 					Instance = parentMeta.GetType();
-					if (Instance.IsSubclassOf(typeof(b)))
+					if (Instance.IsSubclassOf(typeof(TObjectClass)))
 					{
 						ConstructorInfo metaConstructor = Instance.GetConstructor(Type.EmptyTypes);
 						if (metaConstructor != null)
 						{
-							Result = metaConstructor.Invoke(null) as b;
+							Result = metaConstructor.Invoke(null) as TObjectClass;
 							Result.SetInstanceType(ATypeHandle);
 						}
 					}
 				}
 				if (Result == null)
-					Result = new b(ATypeHandle);
+					Result = new TObjectClass(ATypeHandle);
 			}
 			// Results are cached, so each handle resolves through reflection only once. After
 			// that, lookups hit MetaTypeMap.
 			AddtoMetaTypeMap(ATypeHandle, Result);
 			return Result;
 		}
-		public static b ClassOf(object Obj)
+		public static TObjectClass ClassOf(object Obj)
 		{
-			b Result = null;
+			TObjectClass Result = null;
 			if (Obj == null)
 				Result = null;
 			else
 			{
-				if (Obj is b)
-					Result = Obj as b;
+				if (Obj is TObjectClass)
+					Result = Obj as TObjectClass;
 				else
 					Result = GetClassFromHandle(Type.GetTypeHandle(Obj));
 			}

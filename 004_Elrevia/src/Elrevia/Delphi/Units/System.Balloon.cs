@@ -48,7 +48,7 @@ namespace Elrevia.Delphi.Units
 		
 		public static void InitUnit()
 		{
-			ExitHandler = new d();
+			ExitHandler = new TSyncObject();
 			AnsiEncoding = global::System.Text.Encoding.Default;
 			LMainThread = global::System.Threading.Thread.CurrentThread;
 		}

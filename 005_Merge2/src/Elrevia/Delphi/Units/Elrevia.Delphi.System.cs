@@ -49,22 +49,22 @@ namespace Elrevia.Delphi.Units
     
 #endregion
     
-    public static Elrevia.Delphi.b GetMetaFromHandle(global::System.RuntimeTypeHandle ATypeHandle)
+    public static Elrevia.Delphi.TObjectClass GetMetaFromHandle(global::System.RuntimeTypeHandle ATypeHandle)
     {
       InitMetaTypeMap();
       global::System.Type t;
-      b Result = MetaTypeMap[ATypeHandle] as b;
+      TObjectClass Result = MetaTypeMap[ATypeHandle] as TObjectClass;
       if (Result == null)
       {
         global::System.Type typ = global::System.Type.GetTypeFromHandle(ATypeHandle);
         t = typ;
-        if (t.IsSubclassOf(typeof(global::Elrevia.Delphi.b)) == false)
+        if (t.IsSubclassOf(typeof(global::Elrevia.Delphi.TObjectClass)) == false)
         {
           t = t.GetNestedType("Meta" + t.Name, global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic);
         }
         if (t != null)
         {
-          Result = (t.GetField("Instance").GetValue(null) as global::Elrevia.Delphi.b);
+          Result = (t.GetField("Instance").GetValue(null) as global::Elrevia.Delphi.TObjectClass);
         }
         else
         {
@@ -73,31 +73,31 @@ namespace Elrevia.Delphi.Units
           {
             var parent = GetMetaFromHandle(t.TypeHandle);
             t = parent.GetType();
-            if (t.IsSubclassOf(typeof(global::Elrevia.Delphi.b)) == true)
+            if (t.IsSubclassOf(typeof(global::Elrevia.Delphi.TObjectClass)) == true)
             {
               global::System.Reflection.ConstructorInfo cnstrInf = t.GetConstructor(global::System.Type.EmptyTypes);
               if (cnstrInf != null)
               {
-                Result = (cnstrInf.Invoke(null) as global::Elrevia.Delphi.b);
+                Result = (cnstrInf.Invoke(null) as global::Elrevia.Delphi.TObjectClass);
                 Result.SetInstanceType(ATypeHandle);
               }
             }
           }
           if (Result == null)
-            Result = new global::Elrevia.Delphi.b(ATypeHandle);
+            Result = new global::Elrevia.Delphi.TObjectClass(ATypeHandle);
         }
         AddtoMetaTypeMap(ATypeHandle, Result);
       }
       return Result;
     }
     
-    public static Elrevia.Delphi.b GetMetaFromObject(object Obj)
+    public static Elrevia.Delphi.TObjectClass GetMetaFromObject(object Obj)
     {
-      Elrevia.Delphi.b Result;
+      Elrevia.Delphi.TObjectClass Result;
       if (Obj == null)
         Result = null;
-      else if (Obj is Elrevia.Delphi.b)
-        Result = Obj as Elrevia.Delphi.b;
+      else if (Obj is Elrevia.Delphi.TObjectClass)
+        Result = Obj as Elrevia.Delphi.TObjectClass;
       else Result = GetMetaFromHandle(global::System.Type.GetTypeHandle(Obj));
       return Result;
     }

@@ -13,47 +13,47 @@ namespace Elrevia.Delphi.Units {
             var result = (int)ValInt64Cvt(s, ref code, -2147483648L, 2147483647L, 8);
             return result;
         }
-        public static b GetMetaType(global::System.RuntimeTypeHandle ATypeHandle) {
+        public static TObjectClass GetMetaType(global::System.RuntimeTypeHandle ATypeHandle) {
             InitMetaTypeMap();
             global::System.Type metaType;
-            var result = MetaTypeMap[ATypeHandle] as b;
+            var result = MetaTypeMap[ATypeHandle] as TObjectClass;
             if (result == null) {
                 var type = global::System.Type.GetTypeFromHandle(ATypeHandle);
                 metaType = type;
-                if (!metaType.IsSubclassOf(typeof(b))) {
+                if (!metaType.IsSubclassOf(typeof(TObjectClass))) {
                     metaType = metaType.GetNestedType(string.Concat("Meta", metaType.Name), global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic);
                 }
                 if (metaType != null) {
-                    result = metaType.GetField("Instance").GetValue(null) as b;
+                    result = metaType.GetField("Instance").GetValue(null) as TObjectClass;
                 } else {
                     metaType = type.BaseType;
                     if (metaType != null) {
                         var baseMeta = GetMetaType(metaType.TypeHandle);
                         metaType = baseMeta.GetType();
-                        if (metaType.IsSubclassOf(typeof(b))) {
+                        if (metaType.IsSubclassOf(typeof(TObjectClass))) {
                             var constructor = metaType.GetConstructor(global::System.Type.EmptyTypes);
                             if (constructor != null) {
-                                result = constructor.Invoke(null) as b;
+                                result = constructor.Invoke(null) as TObjectClass;
                                 result.SetInstanceType(ATypeHandle);
                             }
                         }
                     }
                     if (result == null) {
-                        result = new b(ATypeHandle);
+                        result = new TObjectClass(ATypeHandle);
                     }
                 }
                 AddtoMetaTypeMap(ATypeHandle, result);
             }
             return result;
         }
-        public static b GetMetaTypeOfObject(object Obj) {
-            b result;
-            // A null object has no metaclass. An object that is already a b counts as
+        public static TObjectClass GetMetaTypeOfObject(object Obj) {
+            TObjectClass result;
+            // A null object has no metaclass. An object that is already a TObjectClass counts as
             // its own metaclass.
             if (Obj == null) {
                 result = null;
-            } else if (Obj is b) {
-                result = Obj as b;
+            } else if (Obj is TObjectClass) {
+                result = Obj as TObjectClass;
             } else {
                 result = GetMetaType(global::System.Type.GetTypeHandle(Obj));
             }
@@ -137,7 +137,7 @@ namespace Elrevia.Delphi.Units {
             return result;
         }
         public static void InitSystem() {
-            RootObject = new d();
+            RootObject = new TSyncObject();
             // Encoding.Default is the system ANSI code page.
             AnsiEncoding = global::System.Text.Encoding.Default;
             // Records whichever thread first touches this class, since that thread runs the static
