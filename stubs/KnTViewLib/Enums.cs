@@ -82,7 +82,7 @@ namespace KnTViewLib
 
     public enum TivPieceCaptionType
     {
-        tivPieceCaptionTypeText = 0, tvpcAlwaystvpcText = 0, ivCaption = 0,
+        tivPieceCaptionTypeText = 0, tvpcText = 0, ivCaption = 0,
         tivPieceCaptionTypeDate = 1, tvpcStartDate = 1, ivStart = 1,
         tivPieceCaptionTypeTime = 2, tivPieceCaptionTypePercent = 3, ivPctWithPct = 3, ivPctPct = 4, ivFinish = 5,
     }

@@ -176,7 +176,7 @@ namespace DragDropV3
 			caption = pieceAdded.Captions.Add(null, null);
 			caption.Text = pieceAdded.Index.ToString();
 			caption.Position = KnTViewLib.TivPieceCaptionPosition.tvpcBarCenter;
-			caption.Type = KnTViewLib.TivPieceCaptionType.tvpcAlwaystvpcText;
+			caption.Type = KnTViewLib.TivPieceCaptionType.tvpcText;
 			caption.HorAlign = KnTViewLib.TivTextHorAlign.tvahLeft;
 			caption.VerAlign = KnTViewLib.TivTextVerAlign.tvacCenter;
 			caption.Color = (uint)RGB(0xff, 0x90, 30);
@@ -428,10 +428,10 @@ namespace DragDropV3
 		/// </summary>
 		internal int RGB(int red, int green, int blue)
 		{
-			int red1 = blue << 0x10;
-			int blue1 = green << 8;
-			int green1 =  red1 + blue1 + red;
-			return green1;
+			int blue1 = blue << 0x10;
+			int green1 = green << 8;
+			int result =  blue1 + green1 + red;
+			return result;
 		}
 	}
 }
