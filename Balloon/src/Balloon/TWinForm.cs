@@ -1344,7 +1344,7 @@ namespace Balloon
 						// The piece is selected first because the balloon is looked up through
 						// m_piece on the next line.
 						SelectPiece((KnTViewLib.Piece) ((KnTViewLib.Item) this.KnTView1.Items.Item(ht.ItemIndex)).Pieces.Item(ht.PieceIndex));
-						SelectBalloon((KnTViewLib.Balloon) ((KnTViewLib.Piece) this.m_piece).Balloons.Item(ht.BalloonIndex));
+						SelectBalloon((KnTViewLib.Balloon) this.m_piece.Balloons.Item(ht.BalloonIndex));
 						if (e.button == 2)
 						{
 							point = new Point(KnTView1.Left + e.x, KnTView1.Top + e.y);
@@ -1377,19 +1377,19 @@ namespace Balloon
 				lblShape.Text = "選択されていません";
 				return;
 			}
-			switch (((KnTViewLib.Balloon) m_bal).BalloonShape.Shape)
+			switch (m_bal.BalloonShape.Shape)
 			{
 				case KnTViewLib.TivBalloonShape.tivBalloonShapeRect:
-					((KnTViewLib.Balloon) m_bal).BalloonShape.Shape = KnTViewLib.TivBalloonShape.tivBalloonShapeRoundRect;
+					m_bal.BalloonShape.Shape = KnTViewLib.TivBalloonShape.tivBalloonShapeRoundRect;
 					break;
 				case KnTViewLib.TivBalloonShape.tivBalloonShapeRoundRect:
-					((KnTViewLib.Balloon) m_bal).BalloonShape.Shape = KnTViewLib.TivBalloonShape.tivBalloonShapeNull;
+					m_bal.BalloonShape.Shape = KnTViewLib.TivBalloonShape.tivBalloonShapeNull;
 					break;
 				case KnTViewLib.TivBalloonShape.tivBalloonShapeNull:
-					((KnTViewLib.Balloon) m_bal).BalloonShape.Shape = KnTViewLib.TivBalloonShape.tivBalloonShapeRect;
+					m_bal.BalloonShape.Shape = KnTViewLib.TivBalloonShape.tivBalloonShapeRect;
 					break;
 			}
-			lblShape.Text = GetShapeName(((KnTViewLib.Balloon) m_bal).BalloonShape.Shape);
+			lblShape.Text = GetShapeName(m_bal.BalloonShape.Shape);
 		}
 
 		/// <summary>
@@ -1399,12 +1399,12 @@ namespace Balloon
 		private void cmdDiameter_Click(System.Object sender, System.EventArgs e)
 		{
 			float delta, limitMax, limitMin, setMin;
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				lblDiameter.Text = "選択されていません";
 				return;
 			}
-			switch (((KnTViewLib.Balloon) m_bal).BalloonShape.CornerDiameterStyle)
+			switch (m_bal.BalloonShape.CornerDiameterStyle)
 			{
 				case KnTViewLib.TivBalShapeCorDiaStyle.tivBalShapeCorDiaStylePercent:
 					delta = 10;
@@ -1423,13 +1423,13 @@ namespace Balloon
 					limitMin = 0;
 					break;
 			}
-			setMin = ((KnTViewLib.Balloon) m_bal).BalloonShape.CornerDiameter + delta;
+			setMin = m_bal.BalloonShape.CornerDiameter + delta;
 			if (setMin > limitMax)
 			{
 				setMin = limitMin;
 			}
-			((KnTViewLib.Balloon) m_bal).BalloonShape.CornerDiameter = Convert.ToInt16(setMin);
-			lblDiameter.Text = ((KnTViewLib.Balloon) m_bal).BalloonShape.CornerDiameter.ToString();
+			m_bal.BalloonShape.CornerDiameter = Convert.ToInt16(setMin);
+			lblDiameter.Text = m_bal.BalloonShape.CornerDiameter.ToString();
 		}
 
 		/// <summary>
@@ -1438,21 +1438,21 @@ namespace Balloon
 		/// </summary>
 		private void cmdDiameterStyle_Click(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				lblDiameterStyle.Text = "選択されていません";
 				return;
 			}
-			switch (((KnTViewLib.Balloon) m_bal).BalloonShape.CornerDiameterStyle)
+			switch (m_bal.BalloonShape.CornerDiameterStyle)
 			{
 				case KnTViewLib.TivBalShapeCorDiaStyle.tivBalShapeCorDiaStylePercent:
-					((KnTViewLib.Balloon) m_bal).BalloonShape.CornerDiameterStyle = KnTViewLib.TivBalShapeCorDiaStyle.tivBalShapeCorDiaStyleContiner;
+					m_bal.BalloonShape.CornerDiameterStyle = KnTViewLib.TivBalShapeCorDiaStyle.tivBalShapeCorDiaStyleContiner;
 					break;
 				case KnTViewLib.TivBalShapeCorDiaStyle.tivBalShapeCorDiaStyleContiner:
-					((KnTViewLib.Balloon) m_bal).BalloonShape.CornerDiameterStyle = KnTViewLib.TivBalShapeCorDiaStyle.tivBalShapeCorDiaStylePercent;
+					m_bal.BalloonShape.CornerDiameterStyle = KnTViewLib.TivBalShapeCorDiaStyle.tivBalShapeCorDiaStylePercent;
 					break;
 			}
-			lblDiameterStyle.Text = GetCornerDiameterStyleName(((KnTViewLib.Balloon) m_bal).BalloonShape.CornerDiameterStyle);
+			lblDiameterStyle.Text = GetCornerDiameterStyleName(m_bal.BalloonShape.CornerDiameterStyle);
 		}
 
 		/// <summary>
@@ -1460,29 +1460,29 @@ namespace Balloon
 		/// </summary>
 		private void cmdConnection_Click(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				lblConnection.Text = "選択されていません";
 				return;
 			}
-			switch (((KnTViewLib.Balloon) m_bal).BalloonShape.ConnectionShape)
+			switch (m_bal.BalloonShape.ConnectionShape)
 			{
 				case KnTViewLib.TivBalShapeConShape.tivBalShapeConShapeLine:
-					((KnTViewLib.Balloon) m_bal).BalloonShape.ConnectionShape = KnTViewLib.TivBalShapeConShape.tivBalShapeConShapeNull;
+					m_bal.BalloonShape.ConnectionShape = KnTViewLib.TivBalShapeConShape.tivBalShapeConShapeNull;
 					break;
 				case KnTViewLib.TivBalShapeConShape.tivBalShapeConShapeNull:
-					((KnTViewLib.Balloon) m_bal).BalloonShape.ConnectionShape = KnTViewLib.TivBalShapeConShape.tivBalShapeConShapeBeak;
+					m_bal.BalloonShape.ConnectionShape = KnTViewLib.TivBalShapeConShape.tivBalShapeConShapeBeak;
 					break;
 				case KnTViewLib.TivBalShapeConShape.tivBalShapeConShapeBeak:
-					((KnTViewLib.Balloon) m_bal).BalloonShape.ConnectionShape = KnTViewLib.TivBalShapeConShape.tivBalShapeConShapeLine;
+					m_bal.BalloonShape.ConnectionShape = KnTViewLib.TivBalShapeConShape.tivBalShapeConShapeLine;
 					break;
 			}
-			lblConnection.Text = GetConnectionName(((KnTViewLib.Balloon) m_bal).BalloonShape.ConnectionShape);
+			lblConnection.Text = GetConnectionName(m_bal.BalloonShape.ConnectionShape);
 		}
 
 		private void _cmdSize_0_Click(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				_lblSize_0.Text = "選択されていません";
 				return;
@@ -1492,7 +1492,7 @@ namespace Balloon
 
 		private void _cmdSize_1_Click(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				_lblSize_1.Text = "選択されていません";
 				return;
@@ -1506,20 +1506,20 @@ namespace Balloon
 		/// </summary>
 		private void cmdSizeStyle_Click(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				lblSizeStyle.Text = "選択されていません";
 				return;
 			}
-			switch (((KnTViewLib.Balloon) m_bal).BalloonShape.SizeStyle)
+			switch (m_bal.BalloonShape.SizeStyle)
 			{
 				case KnTViewLib.TivBalShapeSizeStyle.tivBalShapeSizeStyleChar:
-					((KnTViewLib.Balloon) m_bal).BalloonShape.SizeStyle = KnTViewLib.TivBalShapeSizeStyle.tivBalShapeSizeStyleContiner;
+					m_bal.BalloonShape.SizeStyle = KnTViewLib.TivBalShapeSizeStyle.tivBalShapeSizeStyleContiner;
 					lblSizeStyle.Text = "tivBalShapeSizeStyleContiner";
 					break;
 				case KnTViewLib.TivBalShapeSizeStyle.tivBalShapeSizeStyleContiner:
-					((KnTViewLib.Balloon) m_bal).BalloonShape.SizeStyle = KnTViewLib.TivBalShapeSizeStyle.tivBalShapeSizeStyleChar;
-					lblSizeStyle.Text = GetSizeStyleName(((KnTViewLib.Balloon) m_bal).BalloonShape.SizeStyle);
+					m_bal.BalloonShape.SizeStyle = KnTViewLib.TivBalShapeSizeStyle.tivBalShapeSizeStyleChar;
+					lblSizeStyle.Text = GetSizeStyleName(m_bal.BalloonShape.SizeStyle);
 					break;
 			}
 		}
@@ -1531,12 +1531,12 @@ namespace Balloon
 		private void cmdBeakBase_Click(System.Object sender, System.EventArgs e)
 		{
 			float delta, limitMax, limitMin, setMin;
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				lblBeakBase.Text = "選択されていません";
 				return;
 			}
-			switch (((KnTViewLib.Balloon) m_bal).BalloonShape.BeakBaseStyle)
+			switch (m_bal.BalloonShape.BeakBaseStyle)
 			{
 				case KnTViewLib.TivBalShapeBeakBaseStyle.tivBalShapeBeakBaseStylePercent:
 					delta = 10;
@@ -1554,13 +1554,13 @@ namespace Balloon
 					limitMin = 0;
 					break;
 			}
-			setMin = ((KnTViewLib.Balloon) m_bal).BalloonShape.BeakBase + delta;
+			setMin = m_bal.BalloonShape.BeakBase + delta;
 			if (setMin > limitMax)
 			{
 				setMin = limitMin;
 			}
-			((KnTViewLib.Balloon) m_bal).BalloonShape.BeakBase = Convert.ToInt16(setMin);
-			lblBeakBase.Text = ((KnTViewLib.Balloon) m_bal).BalloonShape.BeakBase.ToString();
+			m_bal.BalloonShape.BeakBase = Convert.ToInt16(setMin);
+			lblBeakBase.Text = m_bal.BalloonShape.BeakBase.ToString();
 		}
 
 		/// <summary>
@@ -1569,85 +1569,85 @@ namespace Balloon
 		/// </summary>
 		private void cmdBeakBaseStyle_Click(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				lblBeakBaseStyle.Text = "選択されていません";
 				return;
 			}
-			switch (((KnTViewLib.Balloon) m_bal).BalloonShape.BeakBaseStyle)
+			switch (m_bal.BalloonShape.BeakBaseStyle)
 			{
 				case KnTViewLib.TivBalShapeBeakBaseStyle.tivBalShapeBeakBaseStylePercent:
-					((KnTViewLib.Balloon) m_bal).BalloonShape.BeakBaseStyle = KnTViewLib.TivBalShapeBeakBaseStyle.tivBalShapeBeakBaseStyleContiner;
+					m_bal.BalloonShape.BeakBaseStyle = KnTViewLib.TivBalShapeBeakBaseStyle.tivBalShapeBeakBaseStyleContiner;
 					break;
 				case KnTViewLib.TivBalShapeBeakBaseStyle.tivBalShapeBeakBaseStyleContiner:
-					((KnTViewLib.Balloon) m_bal).BalloonShape.BeakBaseStyle = KnTViewLib.TivBalShapeBeakBaseStyle.tivBalShapeBeakBaseStylePercent;
+					m_bal.BalloonShape.BeakBaseStyle = KnTViewLib.TivBalShapeBeakBaseStyle.tivBalShapeBeakBaseStylePercent;
 					break;
 			}
-			lblBeakBaseStyle.Text = GetBeakBaseStyleName(((KnTViewLib.Balloon) m_bal).BalloonShape.BeakBaseStyle);
+			lblBeakBaseStyle.Text = GetBeakBaseStyleName(m_bal.BalloonShape.BeakBaseStyle);
 		}
 
 		private void cmdFill_Click(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				lblFill.Text = "選択されていません";
 				return;
 			}
-			((KnTViewLib.Balloon) m_bal).BalloonShape.Fill.Pattern = GetNextFillPattern(((KnTViewLib.Balloon) m_bal).BalloonShape.Fill.Pattern, lblFill);
+			m_bal.BalloonShape.Fill.Pattern = GetNextFillPattern(m_bal.BalloonShape.Fill.Pattern, lblFill);
 		}
 
 		private void _cmdFillColor_0_Click(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				_lblFillColor_0.Text = "選択されていません";
 				return;
 			}
-			((KnTViewLib.Balloon) m_bal).BalloonShape.Fill.ForeColor = (uint) GetNextColor((int) ((KnTViewLib.Balloon) m_bal).BalloonShape.Fill.ForeColor, _lblFillColor_0);
+			m_bal.BalloonShape.Fill.ForeColor = (uint) GetNextColor((int) m_bal.BalloonShape.Fill.ForeColor, _lblFillColor_0);
 		}
 
 		private void _cmdFillColor_1_Click(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				_lblFillColor_1.Text = "選択されていません";
 				return;
 			}
-			((KnTViewLib.Balloon) m_bal).BalloonShape.Fill.BackColor = (uint) GetNextColor((int) ((KnTViewLib.Balloon) m_bal).BalloonShape.Fill.BackColor, _lblFillColor_1);
+			m_bal.BalloonShape.Fill.BackColor = (uint) GetNextColor((int) m_bal.BalloonShape.Fill.BackColor, _lblFillColor_1);
 		}
 
 		private void cmdLine_Click(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				lblLine.Text = "選択されていません";
 				return;
 			}
-			((KnTViewLib.Balloon) m_bal).BalloonShape.Line.Style = GetNextLineStyle(((KnTViewLib.Balloon) m_bal).BalloonShape.Line.Style, lblLine);
+			m_bal.BalloonShape.Line.Style = GetNextLineStyle(m_bal.BalloonShape.Line.Style, lblLine);
 		}
 
 		private void cmdLineColor_Click(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				lblLineColor.Text = "選択されていません";
 				return;
 			}
-			((KnTViewLib.Balloon) m_bal).BalloonShape.Line.Color = (uint) GetNextColor((int) ((KnTViewLib.Balloon) m_bal).BalloonShape.Line.Color, lblLineColor);
+			m_bal.BalloonShape.Line.Color = (uint) GetNextColor((int) m_bal.BalloonShape.Line.Color, lblLineColor);
 			// The selected balloon is shown with a red line, so the colour just chosen is also
 			// recorded as the one to restore on deselection. Otherwise the next SelectBalloon
 			// would bring back the colour from before the change.
-			m_PrevBalloonLineColor = (int) ((KnTViewLib.Balloon) m_bal).BalloonShape.Line.Color;
+			m_PrevBalloonLineColor = (int) m_bal.BalloonShape.Line.Color;
 		}
 
 		private void cmdCaptionColor_Click(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				lblCaptionColor.Text = "選択されていません";
 				return;
 			}
-			((KnTViewLib.Balloon) m_bal).Caption.Color = (uint) GetNextColor((int) ((KnTViewLib.Balloon) m_bal).Caption.Color, lblCaptionColor);
+			m_bal.Caption.Color = (uint) GetNextColor((int) m_bal.Caption.Color, lblCaptionColor);
 		}
 
 		/// <summary>
@@ -1655,24 +1655,24 @@ namespace Balloon
 		/// </summary>
 		private void cmdCaptionHorAlign_Click(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				lblCaptionHorAlign.Text = "選択されていません";
 				return;
 			}
-			switch (((KnTViewLib.Balloon) m_bal).Caption.HorAlign)
+			switch (m_bal.Caption.HorAlign)
 			{
 				case KnTViewLib.TivTextHorAlign.tivTextHorAlignCenter:
-					((KnTViewLib.Balloon) m_bal).Caption.HorAlign = KnTViewLib.TivTextHorAlign.tivTextHorAlignLeft;
+					m_bal.Caption.HorAlign = KnTViewLib.TivTextHorAlign.tivTextHorAlignLeft;
 					break;
 				case KnTViewLib.TivTextHorAlign.tivTextHorAlignLeft:
-					((KnTViewLib.Balloon) m_bal).Caption.HorAlign = KnTViewLib.TivTextHorAlign.tivTextHorAlignRight;
+					m_bal.Caption.HorAlign = KnTViewLib.TivTextHorAlign.tivTextHorAlignRight;
 					break;
 				case KnTViewLib.TivTextHorAlign.tivTextHorAlignRight:
-					((KnTViewLib.Balloon) m_bal).Caption.HorAlign = KnTViewLib.TivTextHorAlign.tivTextHorAlignCenter;
+					m_bal.Caption.HorAlign = KnTViewLib.TivTextHorAlign.tivTextHorAlignCenter;
 					break;
 			}
-			lblCaptionHorAlign.Text = GetCaptionHorAlignName(((KnTViewLib.Balloon) m_bal).Caption.HorAlign);
+			lblCaptionHorAlign.Text = GetCaptionHorAlignName(m_bal.Caption.HorAlign);
 		}
 
 		/// <summary>
@@ -1680,29 +1680,29 @@ namespace Balloon
 		/// </summary>
 		private void cmdCaptionVerAlign_Click(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				lblCaptionVerAlign.Text = "選択されていません";
 				return;
 			}
-			switch (((KnTViewLib.Balloon) m_bal).Caption.VerAlign)
+			switch (m_bal.Caption.VerAlign)
 			{
 				case KnTViewLib.TivTextVerAlign.tivTextVerAlignCenter:
-					((KnTViewLib.Balloon) m_bal).Caption.VerAlign = KnTViewLib.TivTextVerAlign.tivTextVerAlignTop;
+					m_bal.Caption.VerAlign = KnTViewLib.TivTextVerAlign.tivTextVerAlignTop;
 					break;
 				case KnTViewLib.TivTextVerAlign.tivTextVerAlignTop:
-					((KnTViewLib.Balloon) m_bal).Caption.VerAlign = KnTViewLib.TivTextVerAlign.tivTextVerAlignBottom;
+					m_bal.Caption.VerAlign = KnTViewLib.TivTextVerAlign.tivTextVerAlignBottom;
 					break;
 				case KnTViewLib.TivTextVerAlign.tivTextVerAlignBottom:
-					((KnTViewLib.Balloon) m_bal).Caption.VerAlign = KnTViewLib.TivTextVerAlign.tivTextVerAlignCenter;
+					m_bal.Caption.VerAlign = KnTViewLib.TivTextVerAlign.tivTextVerAlignCenter;
 					break;
 			}
-			lblCaptionVerAlign.Text = GetCaptionVerAlignName(((KnTViewLib.Balloon) m_bal).Caption.VerAlign);
+			lblCaptionVerAlign.Text = GetCaptionVerAlignName(m_bal.Caption.VerAlign);
 		}
 
 		private void _cmdCaptionMargin_0_Click(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				_lblCaptionMargin_0.Text = "選択されていません";
 				return;
@@ -1712,7 +1712,7 @@ namespace Balloon
 
 		private void _cmdCaptionMargin_1_Click(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				_lblCaptionMargin_1.Text = "選択されていません";
 				return;
@@ -1722,7 +1722,7 @@ namespace Balloon
 
 		private void _cmdCaptionMargin_2_Click(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				_lblCaptionMargin_2.Text = "選択されていません";
 				return;
@@ -1732,7 +1732,7 @@ namespace Balloon
 
 		private void _cmdCaptionMargin_3_Click(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				_lblCaptionMargin_3.Text = "選択されていません";
 				return;
@@ -1747,17 +1747,17 @@ namespace Balloon
 		private void cmdHitTestWidth_Click(System.Object sender, System.EventArgs e)
 		{
 			float setMax;
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				lblHitTestWidth.Text = "選択されていません";
 				return;
 			}
-			setMax = ((KnTViewLib.Balloon) m_bal).BalloonShape.ConnectionHitTestWidth + 100;
+			setMax = m_bal.BalloonShape.ConnectionHitTestWidth + 100;
 			if (setMax > 500)
 			{
 				setMax = 45;
 			}
-			((KnTViewLib.Balloon) m_bal).BalloonShape.ConnectionHitTestWidth = setMax;
+			m_bal.BalloonShape.ConnectionHitTestWidth = setMax;
 			lblHitTestWidth.Text = setMax.ToString();
 		}
 
@@ -1785,21 +1785,21 @@ namespace Balloon
 		/// </summary>
 		private void cmdPosStyle_Click(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				lblPosStyle.Text = "選択されていません";
 				return;
 			}
-			switch (((KnTViewLib.Balloon) m_bal).PosStyle)
+			switch (m_bal.PosStyle)
 			{
 				case KnTViewLib.TivBalloonPosStyle.tivBalloonPosStyleFromPiece:
-					((KnTViewLib.Balloon) m_bal).PosStyle = KnTViewLib.TivBalloonPosStyle.tivBalloonPosStyleFromItem;
+					m_bal.PosStyle = KnTViewLib.TivBalloonPosStyle.tivBalloonPosStyleFromItem;
 					break;
 				case KnTViewLib.TivBalloonPosStyle.tivBalloonPosStyleFromItem:
-					((KnTViewLib.Balloon) m_bal).PosStyle = KnTViewLib.TivBalloonPosStyle.tivBalloonPosStyleFromPiece;
+					m_bal.PosStyle = KnTViewLib.TivBalloonPosStyle.tivBalloonPosStyleFromPiece;
 					break;
 			}
-			lblPosStyle.Text = GetPosStyleName(((KnTViewLib.Balloon) m_bal).PosStyle);
+			lblPosStyle.Text = GetPosStyleName(m_bal.PosStyle);
 		}
 
 		/// <summary>
@@ -1809,17 +1809,17 @@ namespace Balloon
 		private void _cmdPosRelPoint_0_Click(System.Object sender, System.EventArgs e)
 		{
 			float setX;
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				_lblPosRelPoint_0.Text = "選択されていません";
 				return;
 			}
-			setX = ((KnTViewLib.Balloon) m_bal).PosRelPoint.X + 14;
+			setX = m_bal.PosRelPoint.X + 14;
 			if (setX > 140)
 			{
 				setX = -238;
 			}
-			((KnTViewLib.Balloon) m_bal).PosRelPoint.X = setX;
+			m_bal.PosRelPoint.X = setX;
 			_lblPosRelPoint_0.Text = setX.ToString();
 		}
 
@@ -1829,17 +1829,17 @@ namespace Balloon
 		private void _cmdPosRelPoint_1_Click(System.Object sender, System.EventArgs e)
 		{
 			float setY;
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				_lblPosRelPoint_1.Text = "選択されていません";
 				return;
 			}
-			setY = ((KnTViewLib.Balloon) m_bal).PosRelPoint.Y + 14;
+			setY = m_bal.PosRelPoint.Y + 14;
 			if (setY > 140)
 			{
 				setY = -112;
 			}
-			((KnTViewLib.Balloon) m_bal).PosRelPoint.Y = setY;
+			m_bal.PosRelPoint.Y = setY;
 			_lblPosRelPoint_1.Text = setY.ToString();
 		}
 
@@ -1852,12 +1852,12 @@ namespace Balloon
 			System.DateTime curDate;
 			System.DateTime setDate;
 			double setTime;
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				lblPosBaseTime.Text = "選択されていません";
 				return;
 			}
-			setDate = Convert.ToDateTime(((KnTViewLib.Balloon) m_bal).PosBaseTime);
+			setDate = Convert.ToDateTime(m_bal.PosBaseTime);
 			setDate = setDate.AddHours(1);
 			// The time is carried as an OLE Automation date, a day count held in a double.
 			setTime = Convert.ToDouble(setDate.ToOADate());
@@ -1866,8 +1866,8 @@ namespace Balloon
 			{
 				setTime = Convert.ToDouble(System.DateTime.Now.ToOADate());
 			}
-			((KnTViewLib.Balloon) m_bal).PosBaseTime = System.DateTime.FromOADate(setTime);
-			lblPosBaseTime.Text = ((KnTViewLib.Balloon) m_bal).PosBaseTime.ToString();
+			m_bal.PosBaseTime = System.DateTime.FromOADate(setTime);
+			lblPosBaseTime.Text = m_bal.PosBaseTime.ToString();
 		}
 
 		/// <summary>
@@ -1877,34 +1877,34 @@ namespace Balloon
 		private void _cmdAnchorPoint_0_Click(System.Object sender, System.EventArgs e)
 		{
 			float setX;
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				_lblAnchorPoint_0.Text = "選択されていません";
 				return;
 			}
-			setX = ((KnTViewLib.Balloon) m_bal).AnchorPoint.X + 25;
+			setX = m_bal.AnchorPoint.X + 25;
 			if (setX > 100)
 			{
 				setX = 0;
 			}
-			((KnTViewLib.Balloon) m_bal).AnchorPoint.X = setX;
+			m_bal.AnchorPoint.X = setX;
 			_lblAnchorPoint_0.Text = setX.ToString();
 		}
 
 		private void _cmdAnchorPoint_1_Click(System.Object sender, System.EventArgs e)
 		{
 			float setY;
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				_lblAnchorPoint_1.Text = "選択されていません";
 				return;
 			}
-			setY = ((KnTViewLib.Balloon) m_bal).AnchorPoint.Y + 25;
+			setY = m_bal.AnchorPoint.Y + 25;
 			if (setY > 100)
 			{
 				setY = 0;
 			}
-			((KnTViewLib.Balloon) m_bal).AnchorPoint.Y = setY;
+			m_bal.AnchorPoint.Y = setY;
 			_lblAnchorPoint_1.Text = setY.ToString();
 		}
 
@@ -1914,34 +1914,34 @@ namespace Balloon
 		private void _cmdAnchorRelPoint_0_Click(System.Object sender, System.EventArgs e)
 		{
 			float setX;
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				_lblAnchorRelPoint_0.Text = "選択されていません";
 				return;
 			}
-			setX = ((KnTViewLib.Balloon) m_bal).AnchorRelPoint.X + 70;
+			setX = m_bal.AnchorRelPoint.X + 70;
 			if (setX > 560)
 			{
 				setX = -560;
 			}
-			((KnTViewLib.Balloon) m_bal).AnchorRelPoint.X = setX;
+			m_bal.AnchorRelPoint.X = setX;
 			_lblAnchorRelPoint_0.Text = setX.ToString();
 		}
 
 		private void _cmdAnchorRelPoint_1_Click(System.Object sender, System.EventArgs e)
 		{
 			float setY;
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				_lblAnchorRelPoint_1.Text = "選択されていません";
 				return;
 			}
-			setY = ((KnTViewLib.Balloon) m_bal).AnchorRelPoint.Y + 70;
+			setY = m_bal.AnchorRelPoint.Y + 70;
 			if (setY > 560)
 			{
 				setY = -560;
 			}
-			((KnTViewLib.Balloon) m_bal).AnchorRelPoint.Y = setY;
+			m_bal.AnchorRelPoint.Y = setY;
 			_lblAnchorRelPoint_1.Text = setY.ToString();
 		}
 
@@ -1956,32 +1956,32 @@ namespace Balloon
 			const int FSIZE2 = 20;
 			const int FSIZE3 = 24;
 			const int FSIZE9 = 10;
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				lblFontSize.Text = "選択されていません";
 				return;
 			}
-			if (((KnTViewLib.Balloon) m_bal).Caption.Font.Size < FSIZE0)
+			if (m_bal.Caption.Font.Size < FSIZE0)
 			{
-				((KnTViewLib.Balloon) m_bal).Caption.Font.Size = FSIZE0;
+				m_bal.Caption.Font.Size = FSIZE0;
 			}
-			else if ((((KnTViewLib.Balloon) m_bal).Caption.Font.Size >= FSIZE0) && (((KnTViewLib.Balloon) m_bal).Caption.Font.Size < FSIZE1))
+			else if ((m_bal.Caption.Font.Size >= FSIZE0) && (m_bal.Caption.Font.Size < FSIZE1))
 			{
-				((KnTViewLib.Balloon) m_bal).Caption.Font.Size = FSIZE1;
+				m_bal.Caption.Font.Size = FSIZE1;
 			}
-			else if ((((KnTViewLib.Balloon) m_bal).Caption.Font.Size >= FSIZE1) && (((KnTViewLib.Balloon) m_bal).Caption.Font.Size < FSIZE2))
+			else if ((m_bal.Caption.Font.Size >= FSIZE1) && (m_bal.Caption.Font.Size < FSIZE2))
 			{
-				((KnTViewLib.Balloon) m_bal).Caption.Font.Size = FSIZE2;
+				m_bal.Caption.Font.Size = FSIZE2;
 			}
-			else if ((((KnTViewLib.Balloon) m_bal).Caption.Font.Size >= FSIZE2) && (((KnTViewLib.Balloon) m_bal).Caption.Font.Size < FSIZE3))
+			else if ((m_bal.Caption.Font.Size >= FSIZE2) && (m_bal.Caption.Font.Size < FSIZE3))
 			{
-				((KnTViewLib.Balloon) m_bal).Caption.Font.Size = FSIZE3;
+				m_bal.Caption.Font.Size = FSIZE3;
 			}
 			else
 			{
-				((KnTViewLib.Balloon) m_bal).Caption.Font.Size = FSIZE9;
+				m_bal.Caption.Font.Size = FSIZE9;
 			}
-			lblFontSize.Text = ((KnTViewLib.Balloon) m_bal).Caption.Font.Size.ToString();
+			lblFontSize.Text = m_bal.Caption.Font.Size.ToString();
 		}
 
 		/// <summary>
@@ -1990,43 +1990,43 @@ namespace Balloon
 		/// </summary>
 		private void cmdFontName_Click(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				lblFontName.Text = "選択されていません";
 				return;
 			}
 			// CompareOrdinal needs an exact character match, so full-width and half-width forms of
 			// a name count as different names.
-			if (String.CompareOrdinal(((KnTViewLib.Balloon) m_bal).Caption.Font.Name, "ＭＳ Ｐゴシック") == 0)
+			if (String.CompareOrdinal(m_bal.Caption.Font.Name, "ＭＳ Ｐゴシック") == 0)
 			{
-				((KnTViewLib.Balloon) m_bal).Caption.Font.Name = "ＭＳ Ｐ明朝";
+				m_bal.Caption.Font.Name = "ＭＳ Ｐ明朝";
 			}
 			else
 			{
-				if (String.CompareOrdinal(((KnTViewLib.Balloon) m_bal).Caption.Font.Name, "ＭＳ Ｐ明朝") == 0)
+				if (String.CompareOrdinal(m_bal.Caption.Font.Name, "ＭＳ Ｐ明朝") == 0)
 				{
-					((KnTViewLib.Balloon) m_bal).Caption.Font.Name = "MS UI Gothic";
+					m_bal.Caption.Font.Name = "MS UI Gothic";
 				}
 				else
 				{
-					if (String.CompareOrdinal(((KnTViewLib.Balloon) m_bal).Caption.Font.Name, "MS UI Gothic") == 0)
+					if (String.CompareOrdinal(m_bal.Caption.Font.Name, "MS UI Gothic") == 0)
 					{
-						((KnTViewLib.Balloon) m_bal).Caption.Font.Name = "ＭＳ ゴシック";
+						m_bal.Caption.Font.Name = "ＭＳ ゴシック";
 					}
 					else
 					{
-						if (String.CompareOrdinal(((KnTViewLib.Balloon) m_bal).Caption.Font.Name, "ＭＳ ゴシック") == 0)
+						if (String.CompareOrdinal(m_bal.Caption.Font.Name, "ＭＳ ゴシック") == 0)
 						{
-							((KnTViewLib.Balloon) m_bal).Caption.Font.Name = "ＭＳ 明朝";
+							m_bal.Caption.Font.Name = "ＭＳ 明朝";
 						}
 						else
 						{
-							((KnTViewLib.Balloon) m_bal).Caption.Font.Name = "ＭＳ Ｐゴシック";
+							m_bal.Caption.Font.Name = "ＭＳ Ｐゴシック";
 						}
 					}
 				}
 			}
-			lblFontName.Text = ((KnTViewLib.Balloon) m_bal).Caption.Font.Name;
+			lblFontName.Text = m_bal.Caption.Font.Name;
 		}
 
 		/// <summary>
@@ -2050,12 +2050,12 @@ namespace Balloon
 
 		private void cmdIsVisible_Click(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				lblIsVisible.Text = "選択されていません";
 				return;
 			}
-			lblIsVisible.Text = Convert.ToString(((KnTViewLib.Balloon) m_bal).IsVisible());
+			lblIsVisible.Text = Convert.ToString(m_bal.IsVisible());
 		}
 
 		private void cmdShowAllPiece_Click(System.Object sender, System.EventArgs e)
@@ -2082,12 +2082,12 @@ namespace Balloon
 			const int CALCULATETIME = 1;
 			KnTViewLib.PrintInfo pt;
 			pt = new KnTViewLib.PrintInfoClass();
-			((KnTViewLib.PrintInfo) pt).StartTime = System.DateTime.Now;
-			((KnTViewLib.PrintInfo) pt).FinishTime = System.DateTime.Now.AddDays(CALCULATETIME);
-			((KnTViewLib.PrintInfo) pt).StartIndex = (byte) 0;
-			((KnTViewLib.PrintInfo) pt).FinishIndex = (byte) 0;
-			((KnTViewLib.PrintInfo) pt).StartColumn = (sbyte) -1;
-			((KnTViewLib.PrintInfo) pt).FinishColumn = (sbyte) -1;
+			pt.StartTime = System.DateTime.Now;
+			pt.FinishTime = System.DateTime.Now.AddDays(CALCULATETIME);
+			pt.StartIndex = (byte) 0;
+			pt.FinishIndex = (byte) 0;
+			pt.StartColumn = (sbyte) -1;
+			pt.FinishColumn = (sbyte) -1;
 			this.KnTView1.PrintPreview(pt);
 		}
 
@@ -2116,27 +2116,27 @@ namespace Balloon
 			string stmp;
 			frmEdit = new BalloonEdit.TBalloonEdit();
 			// This expects a selected balloon whose Tag was written by SetBalloonPlace.
-			frmEdit.txtCaption.Text = ((KnTViewLib.Balloon) m_bal).Caption.Text;
+			frmEdit.txtCaption.Text = m_bal.Caption.Text;
 			stmp = "begin";
 			// IndexOf finds "begin" at 0, so the place digit sits at 0 + 5 = 5. This relies on the
 			// Tag layout written by SetBalloonPlace.
-			index0 = ((KnTViewLib.Balloon) m_bal).Tag.IndexOf(stmp) + stmp.Length;
+			index0 = m_bal.Tag.IndexOf(stmp) + stmp.Length;
 			stmp = "end;,begin";
 			// "end;," has to be part of the search key. Searching for "begin" alone would find the
 			// first marker again. For "begin3end;,begin6end;" the key starts at 6, and 6 + 10 = 16
 			// is the connection digit.
-			index1 = ((KnTViewLib.Balloon) m_bal).Tag.IndexOf(stmp) + stmp.Length;
+			index1 = m_bal.Tag.IndexOf(stmp) + stmp.Length;
 			// Substring takes exactly one character. A place code of two or more digits would be
 			// read as its first digit only.
-			place = Convert.ToInt16(((KnTViewLib.Balloon) m_bal).Tag.Substring(index0, 1));
-			connection = Convert.ToInt16(((KnTViewLib.Balloon) m_bal).Tag.Substring(index1, 1));
+			place = Convert.ToInt16(m_bal.Tag.Substring(index0, 1));
+			connection = Convert.ToInt16(m_bal.Tag.Substring(index1, 1));
 			frmEdit.SetPlace(place, connection);
 			frmEdit.ShowDialog();
 			// The dialog ends on OK with Hide(), after which Mono leaves this form disabled.
 			this.Enabled = true;
 			if (frmEdit.m_bOK)
 			{
-				((KnTViewLib.Balloon) m_bal).Caption.Text = frmEdit.txtCaption.Text;
+				m_bal.Caption.Text = frmEdit.txtCaption.Text;
 				// SetBalloonPlace rewrites the Tag as well, so later edits read the new codes.
 				SetBalloonPlace(m_bal, frmEdit.m_nPlace, frmEdit.m_nConnection);
 			}
@@ -2149,7 +2149,7 @@ namespace Balloon
 		/// </summary>
 		private void menuBalRemove_Click(System.Object sender, System.EventArgs e)
 		{
-			((KnTViewLib.Piece) ((KnTViewLib.Balloon) m_bal).Parent).Balloons.Remove(((KnTViewLib.Balloon) m_bal).Index);
+			((KnTViewLib.Piece) m_bal.Parent).Balloons.Remove(m_bal.Index);
 			// The selection is cleared once its balloon is gone. Every handler then takes the "not
 			// selected" path, and SelectBalloon no longer writes the saved colour into the removed
 			// balloon.
@@ -2171,7 +2171,7 @@ namespace Balloon
 				// SelectBalloon runs before the caption is set, so m_bal already refers to the new
 				// balloon on the next line.
 				SelectBalloon(AddBalloon(m_piece, frmEdit.m_nPlace, frmEdit.m_nConnection));
-				((KnTViewLib.Balloon) m_bal).Caption.Text = frmEdit.txtCaption.Text;
+				m_bal.Caption.Text = frmEdit.txtCaption.Text;
 			}
 			frmEdit.Dispose();
 		}
@@ -2188,17 +2188,17 @@ namespace Balloon
 		/// </summary>
 		private void chkHitTestTarget_CheckStateChanged(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				chkHitTestTarget.CheckState = CheckState.Indeterminate;
 			}
 			else if (chkHitTestTarget.CheckState == CheckState.Checked)
 			{
-				((KnTViewLib.Balloon) m_bal).HitTestTarget = true;
+				m_bal.HitTestTarget = true;
 			}
 			else
 			{
-				((KnTViewLib.Balloon) m_bal).HitTestTarget = false;
+				m_bal.HitTestTarget = false;
 			}
 		}
 
@@ -2208,97 +2208,97 @@ namespace Balloon
 		/// </summary>
 		private void chkCaptionWordwrap_CheckStateChanged(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				chkCaptionWordwrap.CheckState = CheckState.Indeterminate;
 			}
 			else if (chkCaptionWordwrap.CheckState == CheckState.Checked)
 			{
-				((KnTViewLib.Balloon) m_bal).Caption.WordWrap = true;
+				m_bal.Caption.WordWrap = true;
 			}
 			else
 			{
-				((KnTViewLib.Balloon) m_bal).Caption.WordWrap = false;
+				m_bal.Caption.WordWrap = false;
 			}
 		}
 
 		private void chkFontBold_CheckStateChanged(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				chkFontBold.CheckState = CheckState.Indeterminate;
 			}
 			else if (chkFontBold.CheckState == CheckState.Checked)
 			{
-				((KnTViewLib.Balloon) m_bal).Caption.Font.Bold = true;
+				m_bal.Caption.Font.Bold = true;
 			}
 			else
 			{
-				((KnTViewLib.Balloon) m_bal).Caption.Font.Bold = false;
+				m_bal.Caption.Font.Bold = false;
 			}
 		}
 
 		private void chkFontItalic_CheckStateChanged(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				chkFontItalic.CheckState = CheckState.Indeterminate;
 			}
 			else if (chkFontItalic.CheckState == CheckState.Checked)
 			{
-				((KnTViewLib.Balloon) m_bal).Caption.Font.Italic = true;
+				m_bal.Caption.Font.Italic = true;
 			}
 			else
 			{
-				((KnTViewLib.Balloon) m_bal).Caption.Font.Italic = false;
+				m_bal.Caption.Font.Italic = false;
 			}
 		}
 
 			private void chkFontStrikethrough_CheckStateChanged(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				this.chkFontStrikethrough.CheckState = CheckState.Indeterminate;
 			}
 			else if (chkFontStrikethrough.CheckState == CheckState.Checked)
 			{
-				((KnTViewLib.Balloon) m_bal).Caption.Font.Strikethrough = true;
+				m_bal.Caption.Font.Strikethrough = true;
 			}
 			else
 			{
-				((KnTViewLib.Balloon) m_bal).Caption.Font.Strikethrough = false;
+				m_bal.Caption.Font.Strikethrough = false;
 			}
 		}
 
 		private void chkFontUnderline_CheckStateChanged(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				chkFontUnderline.CheckState = CheckState.Indeterminate;
 			}
 			else if (chkFontUnderline.CheckState == CheckState.Checked)
 			{
-				((KnTViewLib.Balloon) m_bal).Caption.Font.Underline = true;
+				m_bal.Caption.Font.Underline = true;
 			}
 			else
 			{
-				((KnTViewLib.Balloon) m_bal).Caption.Font.Underline = false;
+				m_bal.Caption.Font.Underline = false;
 			}
 		}
 
 		private void chkHidden_CheckStateChanged(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_bal == null)
+			if (m_bal == null)
 			{
 				chkHidden.CheckState = CheckState.Indeterminate;
 			}
 			else if (chkHidden.CheckState == CheckState.Checked)
 			{
-				((KnTViewLib.Balloon) m_bal).Hidden = true;
+				m_bal.Hidden = true;
 			}
 			else
 			{
-				((KnTViewLib.Balloon) m_bal).Hidden = false;
+				m_bal.Hidden = false;
 			}
 		}
 
@@ -2307,17 +2307,17 @@ namespace Balloon
 		/// </summary>
 		private void chkPieceHidden_CheckStateChanged(System.Object sender, System.EventArgs e)
 		{
-			if ((object) m_piece == null)
+			if (m_piece == null)
 			{
 				chkPieceHidden.CheckState = CheckState.Indeterminate;
 			}
 			else if (chkPieceHidden.CheckState == CheckState.Checked)
 			{
-				((KnTViewLib.Piece) m_piece).Hidden = true;
+				m_piece.Hidden = true;
 			}
 			else
 			{
-				((KnTViewLib.Piece) m_piece).Hidden = false;
+				m_piece.Hidden = false;
 			}
 		}
 
@@ -3053,18 +3053,18 @@ namespace Balloon
 				lblCaptionColor.Text = GetColorName((int) m_bal.Caption.Color);
 				lblDiameter.Text = m_bal.BalloonShape.CornerDiameter.ToString();
 				lblDiameterStyle.Text = GetCornerDiameterStyleName(m_bal.BalloonShape.CornerDiameterStyle);
-				lblFill.Text = GetFillPatternName(((KnTViewLib.Balloon) m_bal).BalloonShape.Fill.Pattern);
-				lblFontName.Text = ((KnTViewLib.Balloon) m_bal).Caption.Font.Name;
-				lblFontSize.Text = ((KnTViewLib.Balloon) m_bal).Caption.Font.Size.ToString();
+				lblFill.Text = GetFillPatternName(m_bal.BalloonShape.Fill.Pattern);
+				lblFontName.Text = m_bal.Caption.Font.Name;
+				lblFontSize.Text = m_bal.Caption.Font.Size.ToString();
 				lblCaptionHorAlign.Text = GetCaptionHorAlignName(m_bal.Caption.HorAlign);
-				lblPosBaseTime.Text = ((KnTViewLib.Balloon) m_bal).PosBaseTime.ToString();
+				lblPosBaseTime.Text = m_bal.PosBaseTime.ToString();
 				_lblPosRelPoint_0.Text = m_bal.PosRelPoint.X.ToString();
 				_lblPosRelPoint_1.Text = m_bal.PosRelPoint.Y.ToString();
-				lblShape.Text = GetShapeName(((KnTViewLib.Balloon) m_bal).BalloonShape.Shape);
+				lblShape.Text = GetShapeName(m_bal.BalloonShape.Shape);
 				_lblSize_0.Text = m_bal.BalloonShape.Width.ToString();
 				_lblSize_1.Text = m_bal.BalloonShape.Height.ToString();
 				lblSizeStyle.Text = GetSizeStyleName(m_bal.BalloonShape.SizeStyle);
-				lblPosStyle.Text = GetPosStyleName(((KnTViewLib.Balloon) m_bal).PosStyle);
+				lblPosStyle.Text = GetPosStyleName(m_bal.PosStyle);
 				lblCaptionVerAlign.Text = GetCaptionVerAlignName(m_bal.Caption.VerAlign);
 				lblConnection.Text = GetConnectionName(m_bal.BalloonShape.ConnectionShape);
 				lblHitTestWidth.Text = m_bal.BalloonShape.ConnectionHitTestWidth.ToString();

@@ -58,18 +58,18 @@ namespace Elrevia.Delphi.Units
 
 		public static global::System.Text.Encoding AnsiEncoding;
 		public static readonly ushort[][] MonthDays;
-		public static int RandSeed = (int)(0);
+		public static int RandSeed = 0;
 		public static object SyncObject;
 		[ThreadStatic]
 		public static object LastException;
 		public static TVCLFreeNotify VCLFreeNotify;
 		public static TVCLGetClassName VCLGetClassName;
 		public static TVCLInitLocaleOverride VCLInitLocaleOverride;
-		public static bool TraditionalClassNames = (bool)(false);
-		public static IProxySystemSupport ProxySystemSupport = (IProxySystemSupport)(null);
+		public static bool TraditionalClassNames = false;
+		public static IProxySystemSupport ProxySystemSupport = null;
 		internal static Hashtable ResourceManagers;
 		internal static Thread LMainThread;
-		internal static int LastRandSeed = (int)(-1);
+		internal static int LastRandSeed = -1;
 		internal static Hashtable MetaTypeMap;
 		internal static Hashtable MethodMaps;
 		internal static _FinalizeHandler OnProcessExit;

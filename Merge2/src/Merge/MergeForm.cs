@@ -279,7 +279,7 @@ namespace Merge
       KnTViewLib.HitTestResult htr;
       Point ptClick = new Point();
 
-      htr = KnTView1.HitTest((float)(double)e.x, (float)(double)e.y);
+      htr = KnTView1.HitTest(e.x, e.y);
       // Stored on every mouse-down, whatever was hit, so the menu handlers always see the most
       // recent click.
       htrSav = htr;
@@ -305,7 +305,7 @@ namespace Merge
       KnTViewLib.HitTestResult htr;
       string sTmp;
 
-      htr = KnTView1.HitTest((float)(double)e.x, (float)(double)e.y);
+      htr = KnTView1.HitTest(e.x, e.y);
 
       switch ((KnTViewLib.TivObjectType)htr.ObjectType)
       {
