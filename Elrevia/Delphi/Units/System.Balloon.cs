@@ -12,7 +12,7 @@ namespace Elrevia.Delphi.Units
 		/// </summary>
 		public static int ValLong([global::System.Runtime.InteropServices.In] string s, ref int code)
 		{
-			int result = (int) ValInt64Cvt(s, ref code, -2147483648, 2147483647, 8);
+			int result = (int) ValInt64Cvt(s, ref code, int.MinValue, int.MaxValue, 8);
 			return result;
 		}
 		

@@ -10,7 +10,7 @@ namespace Elrevia.Delphi.Units {
         public static object ThreadLocalObject;
         public static int ValInt32Cvt(string s, ref int code) {
             // The Int32 range, with 8 hex digits being exactly 32 bits.
-            var result = (int)ValInt64Cvt(s, ref code, -2147483648L, 2147483647L, 8);
+            var result = (int)ValInt64Cvt(s, ref code, int.MinValue, int.MaxValue, 8);
             return result;
         }
         public static TObjectClass GetMetaType(global::System.RuntimeTypeHandle ATypeHandle) {

@@ -277,7 +277,7 @@ namespace Elrevia.Vcl.Units
             Result = Elrevia.Delphi.Units.System.ValInt32(S,ref E);
             if (E != 0)
             {
-                SysUtils.ConvertErrorFmt(Elrevia.Delphi.Units.System.LoadResString(typeof(SysConst),"Elrevia.Vcl.SysConst:SInvalidInteger"),new object[]{S});
+                SysUtils.ConvertErrorFmt(Elrevia.Delphi.Units.System.LoadResString(typeof(SysConst),SysConst.SInvalidInteger),new object[]{S});
             }
 
             return Result;
@@ -377,7 +377,7 @@ namespace Elrevia.Vcl.Units
 
         internal static void FormatError()
         {
-            throw new System.FormatException(Elrevia.Delphi.Units.System.LoadResString(typeof(Elrevia.Delphi.Units.System),"Elrevia.Delphi.System:SInvalidFormatString"));
+            throw new System.FormatException(Elrevia.Delphi.Units.System.LoadResString(typeof(Elrevia.Delphi.Units.System),Elrevia.Delphi.Units.System.SInvalidFormatString));
         }
 
         /// <summary>
@@ -637,7 +637,7 @@ namespace Elrevia.Vcl.Units
             double Value = default;
             if (!SysUtils.TryStrToFloat(S,out Value))
             {
-                SysUtils.ConvertErrorFmt(Elrevia.Delphi.Units.System.LoadResString(typeof(SysConst),"Elrevia.Vcl.SysConst:SInvalidFloat"),new object[]{S});
+                SysUtils.ConvertErrorFmt(Elrevia.Delphi.Units.System.LoadResString(typeof(SysConst),SysConst.SInvalidFloat),new object[]{S});
             }
 
             Result = (double)(Value);
